@@ -13,9 +13,7 @@ using Java.Lang;
 using Java.IO;
 using Android.Net;
 using Android.Text;
-using Org.Apache.Http;
 using Sense;
-using Xamarin.Essentials;
 using Rectangle = Sense.Rectangle;
 
 namespace Stehend

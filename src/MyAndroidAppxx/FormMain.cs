@@ -12,6 +12,7 @@ using Android.Content.PM;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
+using Sense;
 
 namespace Stehend
 {	
@@ -38,7 +39,7 @@ namespace Stehend
 		btEinstellungen.ImageBackground = Globals.theApp.GetButtonBackground( "Einstellungen");
 
 		btNeu.Visible = false;
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.PORTRAIT)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
 		{
 			btAuswahl.Bounds = new Sense.Rectangle( 407, 70,		210,210);
 			btInfo.Bounds= new Sense.Rectangle(    166,310,		210,210);
@@ -63,7 +64,7 @@ namespace Stehend
 		public override async void btClose_Click(object sender, EventArgs e)
 		{
 			Sense.DialogResult dltres = await theApp.ShowMessageYesNo(Globals.GetText("Programm beenden?")); 
-			if (dltres == Sense.DialogResult.YES)
+			if (dltres == Sense.DialogResult.Yes)
 			{
 				await theApp.SwitchToForm(null);
 			}

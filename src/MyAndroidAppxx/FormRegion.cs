@@ -15,8 +15,6 @@ using Android.Widget;
 using Android.Graphics;
 using System.Data;
 using Sense;
-using SenseApp;
-using iTextSharp.text.xml;
 
 namespace Stehend
 {
@@ -42,7 +40,7 @@ namespace Stehend
 		Dataset = Globals.theApp.dsEinstellungen;
 		Keyboard = Keyboards.keyb_alpha;
 
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.PORTRAIT)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
 		{
 			myGrid1.Bounds = new Sense.Rectangle( 0, 35,1024,133);
 			tbREGION_A.Bounds	= new Sense.Rectangle(0,myGrid1.Bottom - 1,500,40);
@@ -75,7 +73,7 @@ namespace Stehend
 			await base.InitDialog();
 
 			//declare the keyboards without intermediate keyboards
-			if (theApp.orientation == ClassAppBase.Orientation.LANDSCAPE)
+			if (theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
 				Keyboards.keyb_auswahl1.With_Keyboard = Keyboards.keyb_empty;
 				Keyboards.keyb_auswahl2.With_Keyboard = Keyboards.keyb_empty;
@@ -84,7 +82,7 @@ namespace Stehend
 			}
 
 			//myGrid1
-			if (theApp.orientation == Sense.ClassAppBase.Orientation.PORTRAIT)
+			if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
 				myGrid1.ColumnHeaderHeight = (int)(33 * Globals.theApp.fFactorY);
 			else
 				myGrid1.ColumnHeaderHeight = (int)(50 * Globals.theApp.fFactorY);
@@ -97,7 +95,7 @@ namespace Stehend
 			myGrid1.HeaderGridLineColor = Sense.ClassAppBase.GetColor("OrangeLight");
 			
 		//-----	
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.PORTRAIT)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
 			Globals.theApp.GridRowHeight = (int)(20 * Globals.theApp.fFactorY);// Portrait 390 x 784		
 		else
 			Globals.theApp.GridRowHeight = (int)(30 * Globals.theApp.fFactorY);// Landscape 680 x 460			
@@ -389,7 +387,7 @@ namespace Stehend
 			{
 				
 			Sense.DialogResult dltres = await theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?")); 
-				if (dltres == Sense.DialogResult.YES)
+				if (dltres == Sense.DialogResult.Yes)
 				{
 					Dataset.DeleteDs();
 					

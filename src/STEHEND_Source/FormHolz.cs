@@ -1044,7 +1044,7 @@ namespace Stehend
                     if (Field("LATITUDE").IsEmpty && Field("LONGITUDE").IsEmpty)
                     {
                         DialogResult result = await Globals.theApp.ShowMessageYesNo1(Globals.GetText("Bisher war keine Position gespeichert. Keine Position beibehalten oder aktuelle Position übernehmen?"),Globals.GetText("Keine"),Globals.GetText("Aktuell"));
-                        if (result == DialogResult.DS_YES)
+                        if (result == DialogResult.Yes)
                         {
                             aktuell = false;
                         }
@@ -1053,7 +1053,7 @@ namespace Stehend
                     else
                     {
                         DialogResult result = await Globals.theApp.ShowMessageYesNo(Globals.GetText("Alte Position beibehalten oder aktuelle Position übernehmen?"), Globals.GetText("Alt"), Globals.GetText("Aktuell"));
-                        if (result == DialogResult.DS_YES)
+                        if (result == DialogResult.Yes)
                         {
                             aktuell = false;
                         }
@@ -1115,7 +1115,7 @@ namespace Stehend
             {
                 DialogResult result = await  Globals.theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?"));
 
-                if (result == DialogResult.DS_YES)
+                if (result == DialogResult.Yes)
                 {
                     await Focus();
                     Dataset.DeleteDs();
@@ -1188,7 +1188,7 @@ namespace Stehend
         {
             DialogResult result = await Globals.theApp.ShowMessageYesNo2(Globals.GetText("Manuelle Datensicherung durchführen?"), Globals.GetText("OK"), Globals.GetText("Abbruch"));
 
-            if (result == DialogResult.DS_YES)
+            if (result == DialogResult.Yes)
             {
                 int iIndex = Dataset.Index;
                 await Globals.theApp.Sichern(false, 0);
@@ -1876,7 +1876,7 @@ namespace Stehend
             this.tbKluppe.LengthFieldDecimals = 1;
             this.tbKluppe.Name = "tbKluppe";
             this.tbKluppe.Page = 0;
-            this.tbKluppe.Style = 1;
+            this.tbKluppe.Style = (MyLabelStyle)1;
             this.tbKluppe.TabIndex = 150;
             this.tbKluppe.ValidateFor = ValidationType.None;
             this.tbKluppe.Visible = false;

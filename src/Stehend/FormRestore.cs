@@ -33,7 +33,7 @@ namespace Stehend
             btYes.SetTypeface(Typeface.DefaultBold, TypefaceStyle.Bold);
             btNo.SetTypeface(Typeface.DefaultBold, TypefaceStyle.Bold);
 
-            if (theApp.orientation == ClassAppBase.Orientation.LANDSCAPE)
+            if (theApp.orientation == ClassAppBase.Orientation.Landscape)
             {
                 layout.LayoutParameters = new Android.Widget.FrameLayout.LayoutParams((int)(590 * theApp.fFactorX), (int)(510 * theApp.fFactorY));
                 panel.Bounds = new Rectangle((int)(0 * theApp.fFactorX), (int)(0 * theApp.fFactorY), (int)(590 * theApp.fFactorX), (int)(35 * theApp.fFactorY));
@@ -78,7 +78,7 @@ namespace Stehend
             myGrid1.HeaderGridLineColor = ClassAppBase.GetColor("White");
 
 
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.LANDSCAPE)
+            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
             {
                 ((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50.0 / 1000.0);
             }

@@ -34,7 +34,7 @@ namespace Stehend
             lbText.SetTypeface(Android.Graphics.Typeface.DefaultBold, Android.Graphics.TypefaceStyle.Bold);
             btYes.SetTypeface(Android.Graphics.Typeface.DefaultBold, Android.Graphics.TypefaceStyle.Bold);
             btNo.SetTypeface(Android.Graphics.Typeface.DefaultBold, Android.Graphics.TypefaceStyle.Bold);
-            if (theApp.orientation == ClassAppBase.Orientation.Hochformat)
+            if (theApp.orientation == ClassAppBase.Orientation.Landscape)
             {
                 layout.LayoutParameters = new Android.Widget.FrameLayout.LayoutParams((int)(510 * theApp.fFactorX), (int)(250 * theApp.fFactorY));
                 panel.Bounds = new Rectangle((int)(0 * theApp.fFactorX), (int)(0 * theApp.fFactorY), (int)(510 * theApp.fFactorX), (int)(35 * theApp.fFactorY));

@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Android.Graphics;
-using Xamarin.Essentials;
 using Java.IO;
 using System.Linq;
 using AndroidX.Core.Content;
@@ -62,7 +61,7 @@ namespace Stehend
 			btAusdruck3.ImageBackground = Globals.theApp.GetButtonBackground("Ausdruck");
 			btNutzungsart.ImageBackground = Globals.theApp.GetButtonBackground("Ausdruck");
 
-			if (this.theApp.orientation == ClassAppBase.Orientation.LANDSCAPE)
+			if (this.theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
 				gridRundholz.Bounds = new Rectangle(10, 50, 1004, 350);
 				btAusdruck1.Bounds = new Rectangle(30, 427, 125, 125);
@@ -82,7 +81,7 @@ namespace Stehend
 			for (int i = 0; i < 4; i++)
 			{
 				MyGrid.Column column = new MyGrid.Column();
-				column.Alignment = MyGrid.Alignment.CENTER;
+				column.Alignment = MyGrid.Alignment.Center;
 				column.GridLine = true;
 				gridRundholz.Columns.Add(column);
 			}
@@ -112,7 +111,7 @@ namespace Stehend
 			gridRundholz.SelectionBackColor = ClassAppBase.GetColor("#51964d");
 			gridRundholz.SelectionForeColor = ClassAppBase.GetColor("White");
 
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.LANDSCAPE)
+			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
 				gridRundholz.ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50d / 1000d);
 			else
 				gridRundholz.ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55d / 1000d);
@@ -123,7 +122,7 @@ namespace Stehend
 			gridRundholz.HeaderStyle.BackColor = ClassAppBase.GetColor("Black");
 			gridRundholz.HeaderGridLineColor = gridRundholz.HeaderStyle.ForeColor;
 
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.LANDSCAPE)
+			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
 				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50d / 1000d);
 			else
 				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55d / 1000d);
@@ -138,7 +137,7 @@ namespace Stehend
 			gridRundholz.GridLines = false;
 			gridRundholz.GridLineColor = gridRundholz.ForeColor;
 
-			if (this.theApp.orientation == ClassAppBase.Orientation.LANDSCAPE)
+			if (this.theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
 				gridRundholz.Columns[0].Width = gridRundholz.Columns[0].MinimumWidth = (int)(200 * this.theApp.fFactorX);
 				gridRundholz.Columns[1].Width = gridRundholz.Columns[1].MinimumWidth = (int)(300 * this.theApp.fFactorX);
@@ -221,7 +220,7 @@ namespace Stehend
 			{
 				RtfWriter.DefaultValue.Font = "Tahoma";
 				RtfWriter.DefaultValue.FontSize = 10;
-				rtf = new RtfWriter.RtfDocument(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.PORTRAIT, RtfWriter.Lcid.German);
+				rtf = new RtfWriter.RtfDocument(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.Portrait, RtfWriter.Lcid.German);
 				grayline = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.FromArgb(235, 235, 235)));
 				darkgray = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.DarkGray));
 				lightgray = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.LightGray));
@@ -232,7 +231,7 @@ namespace Stehend
 				rtf.Margins[RtfWriter.Direction.Bottom] = 50f;
 				rtf.Margins[RtfWriter.Direction.Left] = 50f;
 				rtf.Margins[RtfWriter.Direction.Right] = 50f;
-				fPaperWidth = RtfWriter.RtfUtility.paperWidthInPt(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.PORTRAIT) - rtf.Margins[RtfWriter.Direction.Left] - rtf.Margins[RtfWriter.Direction.Right];
+				fPaperWidth = RtfWriter.RtfUtility.paperWidthInPt(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.Portrait) - rtf.Margins[RtfWriter.Direction.Left] - rtf.Margins[RtfWriter.Direction.Right];
 				font = rtf.createFont(RtfWriter.DefaultValue.Font);
 				rtf.DefaultCharFormat.Font = font;
 				rtf.DefaultCharFormat.FontSize = 10;

@@ -68,8 +68,8 @@ namespace Stehend
       AutoNextPlane = false;
       lbHeader.Text = "Listendaten";
       Dataset = Globals.theApp.dsKopfdaten;
-      Keyboard = Sense.Keyboards.keyb_alpha2;
-      if (Globals.theApp.orientation == Sense.ClassAppBase.Orientation.OR_LANDSCAPE)
+      Keyboard = Keyboards.keyb_alpha2;
+      if (Globals.theApp.orientation == Sense.ClassAppBase.Orientation.Landscape)
       {
         lbLISTE_NR.Bounds = new Sense.Rectangle(5, 40, 300, 31);
         tbLISTE_NR.Bounds = new Sense.Rectangle(305, 40, 710, 31);
@@ -159,11 +159,11 @@ namespace Stehend
         lbKOPF16_A.Bounds = new Sense.Rectangle(0, 215, 200, 51);
         tbKOPF16_A.Bounds = new Sense.Rectangle(200, 215, 400, 51);
       }
-      tbLISTE_NR.SetProperties(Dataset.Field("LISTE_NR"), 1, Sense.Keyboards.keyb_alpha2, lbLISTE_NR, null, 0);
-      tbZUSATZ_A.SetProperties(Dataset.Field("ZUSATZ_A"), 1, Sense.Keyboards.keyb_alpha2, lbZUSATZ_A, null, 1);
-      tbDATUM_A.SetProperties(Dataset.Field("DATUM_A"), 1, Sense.Keyboards.keyb_alpha2, lbDATUM_A, null, 2);
-      tbKOR_FAKTOR_N.SetProperties(Dataset.Field("KOR_FAKTOR_N"), 1, Sense.Keyboards.keyb_alpha2, lbKOR_FAKTOR_N, null, 3);
-      tbREGION_A.SetProperties(Dataset.Field("REGION_A"), 1, Sense.Keyboards.keyb_auswahl1, lbREGION_A, null, 4);
+      tbLISTE_NR.SetProperties(Dataset.Field("LISTE_NR"), 1, Keyboards.keyb_alpha2, lbLISTE_NR, null, 0);
+      tbZUSATZ_A.SetProperties(Dataset.Field("ZUSATZ_A"), 1, Keyboards.keyb_alpha2, lbZUSATZ_A, null, 1);
+      tbDATUM_A.SetProperties(Dataset.Field("DATUM_A"), 1, Keyboards.keyb_alpha2, lbDATUM_A, null, 2);
+      tbKOR_FAKTOR_N.SetProperties(Dataset.Field("KOR_FAKTOR_N"), 1, Keyboards.keyb_alpha2, lbKOR_FAKTOR_N, null, 3);
+      tbREGION_A.SetProperties(Dataset.Field("REGION_A"), 1, Keyboards.keyb_auswahl1, lbREGION_A, null, 4);
       tbKOPF1_A.SetProperties(Dataset.Field("KOPF1_A"), 2, null, lbKOPF1_A, null, 5);
       tbKOPF2_A.SetProperties(Dataset.Field("KOPF2_A"), 2, null, lbKOPF2_A, null, 6);
       tbKOPF3_A.SetProperties(Dataset.Field("KOPF3_A"), 2, null, lbKOPF3_A, null, 7);
@@ -185,7 +185,7 @@ namespace Stehend
     public override async Task InitDialog()
     {
       await base.InitDialog();
-      if (Globals.theApp.orientation == Sense.ClassAppBase.Orientation.OR_PORTRAIT) {
+      if (Globals.theApp.orientation == Sense.ClassAppBase.Orientation.Portrait) {
         Keyboards.keyb_auswahl1.With_Keyboard = Keyboards.keyb_empty2;
         Keyboards.keyb_auswahl2.With_Keyboard = Keyboards.keyb_empty2;
         Keyboards.keyb_auswahl3.With_Keyboard = Keyboards.keyb_empty2;
@@ -229,7 +229,7 @@ namespace Stehend
         }
 
         if (Globals.iModell != -1)
-          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Soll neue Liste mit Angaben aus der Modell-Liste vorbelegt werden?")) == DialogResult.DR_YES)
+          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Soll neue Liste mit Angaben aus der Modell-Liste vorbelegt werden?")) == DialogResult.Yes)
             Dataset.Read();
           else
             Globals.iModell = -1;
@@ -330,7 +330,7 @@ namespace Stehend
         if (!exist)
         {
           if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Wuchsregion nicht vorhanden! Wollen Sie die Tarife selbst zuordnen?"),
-            Globals.GetText("Zuordnen"), Globals.GetText("Abbruch")) == DialogResult.DR_YES)
+            Globals.GetText("Zuordnen"), Globals.GetText("Abbruch")) == DialogResult.Yes)
           {
             bool bSaved = await SaveDs();
             if (bSaved)
@@ -363,7 +363,7 @@ namespace Stehend
         if (!exist)
         {
           if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Wuchsregion nicht vorhanden! Wollen Sie die Tarife selbst zuordnen?"),
-            Globals.GetText("Zuordnen"), Globals.GetText("Abbruch")) == DialogResult.DR_YES)
+            Globals.GetText("Zuordnen"), Globals.GetText("Abbruch")) == DialogResult.Yes)
           {
             Globals.theApp.dsHolzdaten.Reset("ID_FILE = " + Globals.ID_File);
             if (!Globals.theApp.dsHolzdaten.Eof)
@@ -389,7 +389,7 @@ namespace Stehend
         Globals.theApp.dsHolzdaten.Reset("ID_FILE = " + Globals.ID_File);
         if (!Globals.theApp.dsHolzdaten.Eof)
         {
-          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Wollen Sie die Wuchsregion ändern und damit eine NEUBERECHNUNG der Kubaturen bewirken?")) == DialogResult.DR_YES)
+          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Wollen Sie die Wuchsregion ändern und damit eine NEUBERECHNUNG der Kubaturen bewirken?")) == DialogResult.Yes)
           {
             if (!await Globals.theApp.formHolz.Umrechnung())
             {
@@ -473,11 +473,11 @@ namespace Stehend
     {
       if (m_KopfPage == 1)
       {
-        Sense.Keyboards.keyb_auswahl1.EditBox = "tbREGION_A";
-        Sense.Keyboards.keyb_auswahl1.value_text_array = Globals.tcREGION;
-        Sense.Keyboards.keyb_auswahl1.text_array = Globals.tcREGION;
-        Sense.Keyboards.keyb_auswahl1.act_page = 1;
-        Sense.Keyboards.keyb_auswahl1.tot_pages = (Globals.tcREGION.Length - 1) / Sense.Keyboards.keyb_auswahl1.page_length + 1;
+        Keyboards.keyb_auswahl1.EditBox = "tbREGION_A";
+        Keyboards.keyb_auswahl1.value_text_array = Globals.tcREGION;
+        Keyboards.keyb_auswahl1.text_array = Globals.tcREGION;
+        Keyboards.keyb_auswahl1.act_page = 1;
+        Keyboards.keyb_auswahl1.tot_pages = (Globals.tcREGION.Length - 1) / Keyboards.keyb_auswahl1.page_length + 1;
       }
       else
       {
@@ -544,112 +544,112 @@ namespace Stehend
           }
           Globals.theApp.dsAuswahl.MoveNext();
         }
-        Sense.Keyboards.keyb_auswahl1.value_text_array = Globals.tcAUSWAHL1;
-        Sense.Keyboards.keyb_auswahl1.text_array = Globals.tcAUSWAHL1;
-        Sense.Keyboards.keyb_auswahl1.act_page = 1;
-        Sense.Keyboards.keyb_auswahl1.tot_pages = (Globals.tcAUSWAHL1.Length - 1) / Sense.Keyboards.keyb_auswahl1.page_length + 1;
-        Sense.Keyboards.keyb_auswahl2.value_text_array = Globals.tcAUSWAHL2;
-        Sense.Keyboards.keyb_auswahl2.text_array = Globals.tcAUSWAHL2;
-        Sense.Keyboards.keyb_auswahl2.act_page = 1;
-        Sense.Keyboards.keyb_auswahl2.tot_pages = (Globals.tcAUSWAHL2.Length - 1) / Sense.Keyboards.keyb_auswahl2.page_length + 1;
-        Sense.Keyboards.keyb_auswahl3.value_text_array = Globals.tcAUSWAHL3;
-        Sense.Keyboards.keyb_auswahl3.text_array = Globals.tcAUSWAHL3;
-        Sense.Keyboards.keyb_auswahl3.act_page = 1;
-        Sense.Keyboards.keyb_auswahl3.tot_pages = (Globals.tcAUSWAHL3.Length - 1) / Sense.Keyboards.keyb_auswahl3.page_length + 1;
-        Sense.Keyboards.keyb_auswahl4.value_text_array = Globals.tcAUSWAHL4;
-        Sense.Keyboards.keyb_auswahl4.text_array = Globals.tcAUSWAHL4;
-        Sense.Keyboards.keyb_auswahl4.act_page = 1;
-        Sense.Keyboards.keyb_auswahl4.tot_pages = (Globals.tcAUSWAHL4.Length - 1) / Sense.Keyboards.keyb_auswahl4.page_length + 1;
+        Keyboards.keyb_auswahl1.value_text_array = Globals.tcAUSWAHL1;
+        Keyboards.keyb_auswahl1.text_array = Globals.tcAUSWAHL1;
+        Keyboards.keyb_auswahl1.act_page = 1;
+        Keyboards.keyb_auswahl1.tot_pages = (Globals.tcAUSWAHL1.Length - 1) / Keyboards.keyb_auswahl1.page_length + 1;
+        Keyboards.keyb_auswahl2.value_text_array = Globals.tcAUSWAHL2;
+        Keyboards.keyb_auswahl2.text_array = Globals.tcAUSWAHL2;
+        Keyboards.keyb_auswahl2.act_page = 1;
+        Keyboards.keyb_auswahl2.tot_pages = (Globals.tcAUSWAHL2.Length - 1) / Keyboards.keyb_auswahl2.page_length + 1;
+        Keyboards.keyb_auswahl3.value_text_array = Globals.tcAUSWAHL3;
+        Keyboards.keyb_auswahl3.text_array = Globals.tcAUSWAHL3;
+        Keyboards.keyb_auswahl3.act_page = 1;
+        Keyboards.keyb_auswahl3.tot_pages = (Globals.tcAUSWAHL3.Length - 1) / Keyboards.keyb_auswahl3.page_length + 1;
+        Keyboards.keyb_auswahl4.value_text_array = Globals.tcAUSWAHL4;
+        Keyboards.keyb_auswahl4.text_array = Globals.tcAUSWAHL4;
+        Keyboards.keyb_auswahl4.act_page = 1;
+        Keyboards.keyb_auswahl4.tot_pages = (Globals.tcAUSWAHL4.Length - 1) / Keyboards.keyb_auswahl4.page_length + 1;
 
         switch (m_KopfPage)
         {
           case 2:
-            Sense.Keyboards.keyb_auswahl1.EditBox = "tbKOPF1_A";
+            Keyboards.keyb_auswahl1.EditBox = "tbKOPF1_A";
             if (bEmpty1)
               tbKOPF1_A.Keyboard = null;
             else
-              tbKOPF1_A.Keyboard = Sense.Keyboards.keyb_auswahl1;
-            Sense.Keyboards.keyb_auswahl2.EditBox = "tbKOPF2_A";
+              tbKOPF1_A.Keyboard = Keyboards.keyb_auswahl1;
+            Keyboards.keyb_auswahl2.EditBox = "tbKOPF2_A";
             if (bEmpty2)
               tbKOPF2_A.Keyboard = null;
             else
-              tbKOPF2_A.Keyboard = Sense.Keyboards.keyb_auswahl2;
-            Sense.Keyboards.keyb_auswahl3.EditBox = "tbKOPF3_A";
+              tbKOPF2_A.Keyboard = Keyboards.keyb_auswahl2;
+            Keyboards.keyb_auswahl3.EditBox = "tbKOPF3_A";
             if (bEmpty3)
               tbKOPF3_A.Keyboard = null;
             else
-              tbKOPF3_A.Keyboard = Sense.Keyboards.keyb_auswahl3;
-            Sense.Keyboards.keyb_auswahl4.EditBox = "tbKOPF4_A";
+              tbKOPF3_A.Keyboard = Keyboards.keyb_auswahl3;
+            Keyboards.keyb_auswahl4.EditBox = "tbKOPF4_A";
             if (bEmpty4)
               tbKOPF4_A.Keyboard = null;
             else
-              tbKOPF4_A.Keyboard = Sense.Keyboards.keyb_auswahl4;
+              tbKOPF4_A.Keyboard = Keyboards.keyb_auswahl4;
             break;
           case 3:
-            Sense.Keyboards.keyb_auswahl1.EditBox = "tbKOPF5_A";
+            Keyboards.keyb_auswahl1.EditBox = "tbKOPF5_A";
             if (bEmpty1)
               tbKOPF5_A.Keyboard = null;
             else
-              tbKOPF5_A.Keyboard = Sense.Keyboards.keyb_auswahl1;
-            Sense.Keyboards.keyb_auswahl2.EditBox = "tbKOPF6_A";
+              tbKOPF5_A.Keyboard = Keyboards.keyb_auswahl1;
+            Keyboards.keyb_auswahl2.EditBox = "tbKOPF6_A";
             if (bEmpty2)
               tbKOPF6_A.Keyboard = null;
             else
-              tbKOPF6_A.Keyboard = Sense.Keyboards.keyb_auswahl2;
-            Sense.Keyboards.keyb_auswahl3.EditBox = "tbKOPF7_A";
+              tbKOPF6_A.Keyboard = Keyboards.keyb_auswahl2;
+            Keyboards.keyb_auswahl3.EditBox = "tbKOPF7_A";
             if (bEmpty3)
               tbKOPF7_A.Keyboard = null;
             else
-              tbKOPF7_A.Keyboard = Sense.Keyboards.keyb_auswahl3;
-            Sense.Keyboards.keyb_auswahl4.EditBox = "tbKOPF8_A";
+              tbKOPF7_A.Keyboard = Keyboards.keyb_auswahl3;
+            Keyboards.keyb_auswahl4.EditBox = "tbKOPF8_A";
             if (bEmpty4)
               tbKOPF8_A.Keyboard = null;
             else
-              tbKOPF8_A.Keyboard = Sense.Keyboards.keyb_auswahl4;
+              tbKOPF8_A.Keyboard = Keyboards.keyb_auswahl4;
             break;
           case 4:
-            Sense.Keyboards.keyb_auswahl1.EditBox = "tbKOPF9_A";
+            Keyboards.keyb_auswahl1.EditBox = "tbKOPF9_A";
             if (bEmpty1)
               tbKOPF9_A.Keyboard = null;
             else
-              tbKOPF9_A.Keyboard = Sense.Keyboards.keyb_auswahl1;
-            Sense.Keyboards.keyb_auswahl2.EditBox = "tbKOPF10_A";
+              tbKOPF9_A.Keyboard = Keyboards.keyb_auswahl1;
+            Keyboards.keyb_auswahl2.EditBox = "tbKOPF10_A";
             if (bEmpty2)
               tbKOPF10_A.Keyboard = null;
             else
-              tbKOPF10_A.Keyboard = Sense.Keyboards.keyb_auswahl2;
-            Sense.Keyboards.keyb_auswahl3.EditBox = "tbKOPF11_A";
+              tbKOPF10_A.Keyboard = Keyboards.keyb_auswahl2;
+            Keyboards.keyb_auswahl3.EditBox = "tbKOPF11_A";
             if (bEmpty3)
               tbKOPF11_A.Keyboard = null;
             else
-              tbKOPF11_A.Keyboard = Sense.Keyboards.keyb_auswahl3;
-            Sense.Keyboards.keyb_auswahl4.EditBox = "tbKOPF12_A";
+              tbKOPF11_A.Keyboard = Keyboards.keyb_auswahl3;
+            Keyboards.keyb_auswahl4.EditBox = "tbKOPF12_A";
             if (bEmpty4)
               tbKOPF12_A.Keyboard = null;
             else
-              tbKOPF12_A.Keyboard = Sense.Keyboards.keyb_auswahl4;
+              tbKOPF12_A.Keyboard = Keyboards.keyb_auswahl4;
             break;
           case 5:
-            Sense.Keyboards.keyb_auswahl1.EditBox = "tbKOPF13_A";
+            Keyboards.keyb_auswahl1.EditBox = "tbKOPF13_A";
             if (bEmpty1)
               tbKOPF13_A.Keyboard = null;
             else
-              tbKOPF13_A.Keyboard = Sense.Keyboards.keyb_auswahl1;
-            Sense.Keyboards.keyb_auswahl2.EditBox = "tbKOPF14_A";
+              tbKOPF13_A.Keyboard = Keyboards.keyb_auswahl1;
+            Keyboards.keyb_auswahl2.EditBox = "tbKOPF14_A";
             if (bEmpty2)
               tbKOPF14_A.Keyboard = null;
             else
-              tbKOPF14_A.Keyboard = Sense.Keyboards.keyb_auswahl2;
-            Sense.Keyboards.keyb_auswahl3.EditBox = "tbKOPF15_A";
+              tbKOPF14_A.Keyboard = Keyboards.keyb_auswahl2;
+            Keyboards.keyb_auswahl3.EditBox = "tbKOPF15_A";
             if (bEmpty3)
               tbKOPF15_A.Keyboard = null;
             else
-              tbKOPF15_A.Keyboard = Sense.Keyboards.keyb_auswahl3;
-            Sense.Keyboards.keyb_auswahl4.EditBox = "tbKOPF16_A";
+              tbKOPF15_A.Keyboard = Keyboards.keyb_auswahl3;
+            Keyboards.keyb_auswahl4.EditBox = "tbKOPF16_A";
             if (bEmpty4)
               tbKOPF16_A.Keyboard = null;
             else
-              tbKOPF16_A.Keyboard = Sense.Keyboards.keyb_auswahl4;
+              tbKOPF16_A.Keyboard = Keyboards.keyb_auswahl4;
             break;
         }
         Invalidate();
@@ -662,7 +662,7 @@ namespace Stehend
       {
         if (Field("LISTE_NR").IsEmpty)
         {
-          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Kein Listenname angegeben! Soll die Listenanlage abgebrochen werden?")) == DialogResult.DR_YES)
+          if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Kein Listenname angegeben! Soll die Listenanlage abgebrochen werden?")) == DialogResult.Yes)
             await Globals.theApp.SwitchToForm(Globals.theApp.formSelFile);
           return tbLISTE_NR;
         }

@@ -24,30 +24,30 @@ namespace Stehend
 			// 
 			this.lbSoftware.Enabled = false;
 			this.lbSoftware.Name = "lbSoftware";
-            this.lbSoftware.Style=Sense.MyLabel.LabelStyle.INFO;
+            this.lbSoftware.Style=Sense.MyLabelStyle.INFO;
 			this.lbSoftware.Text = "myLabel1";
 			// 
 			// lbHardware
 			// 
 			this.lbHardware.Enabled = false;
 			this.lbHardware.Name = "lbHardware";
-			this.lbHardware.Style=Sense.MyLabel.LabelStyle.INFO;
+			this.lbHardware.Style=Sense.MyLabelStyle.INFO;
 			this.lbHardware.Text = "myLabel1";
 			// 
 			// lbSerial
 			// 
 			this.lbSerial.Enabled = false;
 			this.lbSerial.Name = "lbSerial";
-			this.lbSerial.Style=Sense.MyLabel.LabelStyle.INFO;
+			this.lbSerial.Style=Sense.MyLabelStyle.INFO;
 			this.lbSerial.Text = "lbSerial";
 			// 
 			// lbLizenz
 			// 
 			this.lbLizenz.Name = "lbLizenz";
-			this.lbLizenz.Style=Sense.MyLabel.LabelStyle.INFO;
+			this.lbLizenz.Style=Sense.MyLabelStyle.INFO;
 			this.btAktivieren.ImageDefault=Resource.Drawable.menu_aktiv;
 			this.btAktivieren.Name = "btAktivieren";
-			this.btAktivieren.Style =  Sense.MyButton.ButtonStyle.STANDARD_NOICON;
+			this.btAktivieren.Style = (int)Sense.MyButton.ButtonStyle.STANDARD_NOICON;
 			this.btAktivieren.Text = "Lizenzierung";
 			this.btAktivieren.Click += new System.EventHandler (this.btAktivieren_Click);
 			this.Touch += this.FormSysinfo_Touch;

@@ -1,0 +1,176 @@
+// Stand-in for Mono.Android (Android.Locations, Android.Bluetooth): the GPS provider delivers the position the host feeds in
+// and keeps delivering the last one while updates are requested; Bluetooth has one bonded classic caliper whose socket
+// reads the bytes the host feeds in.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using Android.Content;
+
+namespace Android.Locations
+{
+	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
+
+	public class Location
+	{
+		public Location(string provider) { Provider = provider; }
+		public string Provider { get; }
+		public double Latitude { get; set; }
+		public double Longitude { get; set; }
+		public float Accuracy { get; set; }
+	}
+
+	public interface ILocationListener
+	{
+		void OnLocationChanged(Location location);
+		void OnProviderDisabled(string provider);
+		void OnProviderEnabled(string provider);
+		void OnStatusChanged(string provider, Availability status, Android.OS.Bundle extras);
+	}
+
+	public class LocationManager
+	{
+		public const string GpsProvider = "gps";
+		internal static readonly LocationManager Instance = new LocationManager();
+		readonly List<ILocationListener> listeners = new List<ILocationListener>();
+		Location last;
+		Timer timer;
+
+		/// <summary>The host's fix: delivered now and every second while updates are requested.</summary>
+		public static void Feed(double latitude, double longitude, float accuracy)
+		{
+			Instance.last = new Location(GpsProvider) { Latitude = latitude, Longitude = longitude, Accuracy = accuracy };
+			Instance.Deliver();
+		}
+
+		void Deliver()
+		{
+			Location fix = last;
+			if (fix == null) return;
+			foreach (var l in listeners.ToArray())
+				Android.App.UiThread.Post(() => { if (listeners.Contains(l)) l.OnLocationChanged(fix); });
+		}
+
+		public IList<string> AllProviders => new List<string> { GpsProvider };
+		public bool IsProviderEnabled(string provider) => provider == GpsProvider;
+		public Location GetLastKnownLocation(string provider) => last;
+
+		public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
+		{
+			if (!listeners.Contains(listener)) listeners.Add(listener);
+			timer ??= new Timer(_ => Deliver(), null, 1000, 1000);
+		}
+
+		public void RemoveUpdates(ILocationListener listener)
+		{
+			listeners.Remove(listener);
+			if (listeners.Count == 0) { timer?.Dispose(); timer = null; }
+		}
+	}
+}
+
+namespace Android.Bluetooth
+{
+	public enum BluetoothDeviceType { Unknown = 0, Classic = 1, Le = 2, Dual = 3 }
+	public enum BluetoothTransports { Auto = 0, Bredr = 1, Le = 2 }
+	public enum GattStatus { Success = 0, Failure = 257 }
+	public enum ProfileState { Disconnected = 0, Connecting = 1, Connected = 2, Disconnecting = 3 }
+	public enum ProfileType { Gatt = 7 }
+
+	public class BluetoothManager
+	{
+		internal static readonly BluetoothManager Instance = new BluetoothManager();
+		public BluetoothAdapter Adapter { get; } = new BluetoothAdapter();
+		public IList<BluetoothDevice> GetConnectedDevices(ProfileType profile) => new List<BluetoothDevice>();
+	}
+
+	public class BluetoothAdapter
+	{
+		static readonly BluetoothDevice caliper = new BluetoothDevice("Caliper");
+		public bool IsEnabled => true;
+		public ICollection<BluetoothDevice> BondedDevices => new List<BluetoothDevice> { caliper };
+	}
+
+	public class BluetoothDevice
+	{
+		/// <summary>The bytes the host feeds in: the caliper's readings in UTF-16, each ended by CR.</summary>
+		static readonly BlockingCollection<byte> received = new BlockingCollection<byte>();
+
+		public static void Feed(string reading)
+		{
+			foreach (byte b in Encoding.Unicode.GetBytes(reading + "\r")) received.Add(b);
+		}
+
+		internal BluetoothDevice(string name) { Name = name; }
+		public string Name { get; }
+		public BluetoothDeviceType Type => BluetoothDeviceType.Classic;
+
+		public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket(new ReceivedStream());
+
+		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt();
+
+		class ReceivedStream : Stream
+		{
+			public override int ReadByte() => received.Take();
+			public override int Read(byte[] buffer, int offset, int count)
+			{
+				buffer[offset] = received.Take();
+				return 1;
+			}
+			public override bool CanRead => true;
+			public override bool CanSeek => false;
+			public override bool CanWrite => false;
+			public override long Length => throw new NotSupportedException();
+			public override long Position { get => 0; set => throw new NotSupportedException(); }
+			public override void Flush() { }
+			public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
+			public override void SetLength(long value) => throw new NotSupportedException();
+			public override void Write(byte[] buffer, int offset, int count) => throw new NotSupportedException();
+		}
+	}
+
+	public class BluetoothSocket
+	{
+		internal BluetoothSocket(Stream input) { InputStream = input; }
+		public Stream InputStream { get; }
+		public bool IsConnected { get; private set; }
+		public void Connect() { IsConnected = true; }
+	}
+
+	public class BluetoothGatt
+	{
+		public bool Connect() => false;
+		public bool DiscoverServices() => false;
+		public IList<BluetoothGattService> Services => new List<BluetoothGattService>();
+		public bool SetCharacteristicNotification(BluetoothGattCharacteristic c, bool enable) => false;
+		public bool WriteDescriptor(BluetoothGattDescriptor d) => false;
+	}
+
+	public class BluetoothGattCallback
+	{
+		public virtual void OnConnectionStateChange(BluetoothGatt gatt, GattStatus status, ProfileState newState) { }
+		public virtual void OnServicesDiscovered(BluetoothGatt gatt, GattStatus status) { }
+		public virtual void OnCharacteristicChanged(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic) { }
+	}
+
+	public class BluetoothGattService
+	{
+		public Java.Util.UUID Uuid { get; set; }
+		public IList<BluetoothGattCharacteristic> Characteristics => new List<BluetoothGattCharacteristic>();
+	}
+
+	public class BluetoothGattCharacteristic
+	{
+		public Java.Util.UUID Uuid { get; set; }
+		public BluetoothGattDescriptor GetDescriptor(Java.Util.UUID uuid) => new BluetoothGattDescriptor();
+		public byte[] GetValue() => new byte[0];
+	}
+
+	public class BluetoothGattDescriptor
+	{
+		public static IList<byte> EnableNotificationValue => new byte[] { 1, 0 };
+		public bool SetValue(byte[] value) => true;
+	}
+}
