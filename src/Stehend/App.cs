@@ -169,6 +169,11 @@ namespace Stehend
 			Keyboards.keyb_holz_etc = new ClassKeyboard(quer ? Keyboards.holz_etc_keys_quer : Keyboards.holz_etc_keys_hoch);
 			Keyboards.keyb_fav = new ClassKeyboard(quer ? Keyboards.fav_keys_quer : Keyboards.fav_keys_hoch);
 			Keyboards.keyb_fav_ha = new ClassKeyboard(quer ? Keyboards.fav_ha_keys_quer : Keyboards.fav_ha_keys_hoch);
+			// die Eingabe-Tastaturen zeigen die leere Tastatur (Schließen, Pfeile, Enter) mit
+			foreach (var kb in new[] { Keyboards.keyb_alpha, Keyboards.keyb_alpha2, Keyboards.keyb_auswahl1, Keyboards.keyb_auswahl2, Keyboards.keyb_auswahl3,
+				Keyboards.keyb_auswahl4, Keyboards.keyb_holzart, Keyboards.keyb_tarif, Keyboards.keyb_holz, Keyboards.keyb_holz_ziff, Keyboards.keyb_holz_ha,
+				Keyboards.keyb_holz_na, Keyboards.keyb_holz_kal, Keyboards.keyb_holz_etc, Keyboards.keyb_fav, Keyboards.keyb_fav_ha })
+				kb.With_Keyboard = Keyboards.keyb_empty;
 		}
 
 		public override void Finish()
