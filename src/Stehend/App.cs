@@ -89,6 +89,7 @@ namespace Stehend
 				File.Delete(dbfile + Globals.dbext);
 				File.Copy(Globals.konvert_db, dbfile + Globals.dbext);
 				OpenConnection();
+				OpenDatasets();
 				Globals.iErstinitialisierung = 1;
 			}
 			formInit.Inc(30);

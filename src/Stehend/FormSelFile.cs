@@ -150,7 +150,7 @@ namespace Stehend
 		async void btAuswertung_Click(object sender, EventArgs e)
 		{
 			if (await Selected())
-				await theApp.ShowMessageOk("TODO");
+				await theApp.SwitchToForm(new FormEvalDisp(theApp, 0));
 		}
 
 		async void btInfo_Click(object sender, EventArgs e)

@@ -115,7 +115,7 @@ namespace Sense
 						{
 							string name = r.GetString(1);
 							string type = r.IsDBNull(2) ? "" : r.GetString(2).ToUpperInvariant();
-							int length = 0;
+							int length = type.Contains("INT") ? 10 : 0;
 							int p = type.IndexOf('(');
 							if (p >= 0)
 								int.TryParse(type.Substring(p + 1).TrimEnd(')', ' '), out length);

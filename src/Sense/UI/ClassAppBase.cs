@@ -86,6 +86,7 @@ namespace Sense
 		}
 
 		public Task<DialogResult> ShowMessageOk(string text) => ShowMessageOk(text, "OK", "");
+		public Task<DialogResult> ShowMessageOk(string text, string button) => ShowMessageOk(text, button, "");
 		public Task<DialogResult> ShowMessageOk(string text, string button, string caption) =>
 			new MessageBox(this, caption, text, new[] { button }, new[] { DialogResult.OK }, 0).ShowDialog();
 

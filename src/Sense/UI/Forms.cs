@@ -70,12 +70,13 @@ namespace Sense
 		/// <summary>Called by a modal window that this form opened, with its answer.</summary>
 		public virtual void ModalAction(int type) { }
 
-		/// <summary>The view of this form with that name, shown or not.</summary>
+		/// <summary>The control of this form with that name, shown or not (the keyboard's keys are not controls).</summary>
 		public View FindView(string name) => Find(layoutmain, name);
 
 		static View Find(View view, string name)
 		{
 			if (view.Name == name) return view;
+			if (view.Name == "keyboard") return null;
 			if (view is ViewGroup g)
 				for (int i = 0; i < g.ChildCount; i++)
 				{

@@ -220,7 +220,7 @@ namespace Stehend
 			{
 				RtfWriter.DefaultValue.Font = "Tahoma";
 				RtfWriter.DefaultValue.FontSize = 10;
-				rtf = new RtfWriter.RtfDocument(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.Portrait, RtfWriter.Lcid.German);
+				rtf = new RtfWriter.RtfDocument(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.PORTRAIT, RtfWriter.Lcid.German);
 				grayline = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.FromArgb(235, 235, 235)));
 				darkgray = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.DarkGray));
 				lightgray = rtf.createColor(new RtfWriter.Color(System.Drawing.Color.LightGray));
@@ -231,7 +231,7 @@ namespace Stehend
 				rtf.Margins[RtfWriter.Direction.Bottom] = 50f;
 				rtf.Margins[RtfWriter.Direction.Left] = 50f;
 				rtf.Margins[RtfWriter.Direction.Right] = 50f;
-				fPaperWidth = RtfWriter.RtfUtility.paperWidthInPt(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.Portrait) - rtf.Margins[RtfWriter.Direction.Left] - rtf.Margins[RtfWriter.Direction.Right];
+				fPaperWidth = RtfWriter.RtfUtility.paperWidthInPt(RtfWriter.PaperSize.A4, RtfWriter.PaperOrientation.PORTRAIT) - rtf.Margins[RtfWriter.Direction.Left] - rtf.Margins[RtfWriter.Direction.Right];
 				font = rtf.createFont(RtfWriter.DefaultValue.Font);
 				rtf.DefaultCharFormat.Font = font;
 				rtf.DefaultCharFormat.FontSize = 10;
