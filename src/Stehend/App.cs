@@ -82,16 +82,15 @@ namespace Stehend
 			if (Globals.iErstinitialisierung == 1)
 				File.Copy(Globals.konvert_db, dbfile + Globals.dbext);
 			OpenConnection();
-			OpenDatasets();
 			if (!await CheckDb())
 			{
 				CloseConnection();
 				File.Delete(dbfile + Globals.dbext);
 				File.Copy(Globals.konvert_db, dbfile + Globals.dbext);
 				OpenConnection();
-				OpenDatasets();
 				Globals.iErstinitialisierung = 1;
 			}
+			OpenDatasets();
 			formInit.Inc(30);
 
 			if (Globals.iErstinitialisierung == 1)
@@ -103,9 +102,10 @@ namespace Stehend
 				FillStammdaten();
 			formInit.Inc(60);
 
-			if (ReadKonfigString("ERSTSTART") == "")
-				WriteKonfig("ERSTSTART", DateTime.Today.ToString("yyyy-MM-dd"));
-			lDaysLeft = (long)(DateTime.Today - DateTime.Parse(ReadKonfigString("ERSTSTART"))).TotalDays;
+			// der erste Start zählt für den Demo-Zeitraum; er steht außerhalb der Datenbank, die Rücksicherungen ersetzen
+			if (prefs.GetString("ERSTSTART", "") == "")
+				prefs.Edit().PutString("ERSTSTART", DateTime.Today.ToString("yyyy-MM-dd")).Commit();
+			lDaysLeft = (long)(DateTime.Today - DateTime.Parse(prefs.GetString("ERSTSTART", ""))).TotalDays;
 			ReadSettings();
 
 			formInit.lbProgress.Text = Globals.GetText("Formulare werden angelegt...");

@@ -335,7 +335,7 @@ namespace Stehend
 				string name = Path.Combine(Globals.backuppath, DateTime.Now.ToString("yyyy_MMdd_HHmmss", CultureInfo.InvariantCulture));
 				string file = name + Globals.dbext;
 				for (int n = 2; File.Exists(file); n++)
-					file = name + "_" + n + Globals.dbext;   // never over a backup of the same second ("_2" sorts before ".")
+					file = name + "~" + n + Globals.dbext;   // never over a backup of the same second ("~2" sorts after ".", so it is listed first)
 				using (SqliteConnection backup = new SqliteConnection("Data Source=" + file))
 				{
 					backup.Open();

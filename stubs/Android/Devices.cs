@@ -95,12 +95,12 @@ namespace Android.Bluetooth
 
 	public class BluetoothDevice
 	{
-		/// <summary>The bytes the host feeds in: the caliper's readings in UTF-16, each ended by CR.</summary>
-		static readonly BlockingCollection<byte> received = new BlockingCollection<byte>();
+		/// <summary>The readings the host feeds in, in UTF-16, each ended by CR; each goes whole to the one socket that takes it.</summary>
+		static readonly BlockingCollection<byte[]> received = new BlockingCollection<byte[]>();
 
 		public static void Feed(string reading)
 		{
-			foreach (byte b in Encoding.Unicode.GetBytes(reading + "\r")) received.Add(b);
+			received.Add(Encoding.Unicode.GetBytes(reading + "\r"));
 		}
 
 		internal BluetoothDevice(string name) { Name = name; }
@@ -113,10 +113,16 @@ namespace Android.Bluetooth
 
 		class ReceivedStream : Stream
 		{
-			public override int ReadByte() => received.Take();
+			readonly Queue<byte> reading = new Queue<byte>();
+			public override int ReadByte()
+			{
+				if (reading.Count == 0)
+					foreach (byte b in received.Take()) reading.Enqueue(b);
+				return reading.Dequeue();
+			}
 			public override int Read(byte[] buffer, int offset, int count)
 			{
-				buffer[offset] = received.Take();
+				buffer[offset] = (byte)ReadByte();
 				return 1;
 			}
 			public override bool CanRead => true;

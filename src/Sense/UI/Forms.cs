@@ -384,6 +384,7 @@ namespace Sense
 			form.ShowPage(Page);
 			form.LastFocused = this;
 			firstKey = true;
+			if (KluppeField != null) KluppeField.firstKey = true;   // the caliper's next reading starts anew too
 			RequestFocus();
 			form.SetKeyboard(Keyboard ?? form.Keyboard);
 		}

@@ -684,7 +684,7 @@ namespace Stehend
           await Globals.theApp.ShowMessageOk(Globals.GetText("Eingabe fehlt !!!"));
           return tbDATUM_A;
         }
-        if (Field("KOR_FAKTOR_N").lVal < 50 || Field("KOR_FAKTOR_N").lVal > 150)
+        if ((Field("KOR_FAKTOR_N").lVal ?? 0) < 50 || Field("KOR_FAKTOR_N").lVal > 150)
         {
           await Globals.theApp.ShowMessageOk(Globals.GetText("K-Faktor falsch !!!"));
           return tbKOR_FAKTOR_N;
