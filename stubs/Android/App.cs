@@ -150,7 +150,6 @@ namespace Android.App
 			WindowStack.Close(this);
 		}
 
-		public void SetCancelable(bool cancelable) { }
 		protected virtual void Dispose(bool disposing) { }
 		public void Dispose() => Dispose(true);
 	}
@@ -202,7 +201,6 @@ namespace Android.Content
 		}
 
 		public Java.IO.File FilesDir => new Java.IO.File(Folder("files"));
-		public Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(Folder("external"));
 		public Android.Content.Res.AssetManager Assets => new Android.Content.Res.AssetManager(Folder("assets"));
 		public Android.Content.Res.Resources Resources => new Android.Content.Res.Resources();
 		public string PackageName => "com.ixrira.mobilestehend";
@@ -296,7 +294,6 @@ namespace Android.Content.Res
 		public static bool Landscape = true;
 		public int WidthPixels => Landscape ? 1024 : 600;
 		public int HeightPixels => Landscape ? 600 : 1024;
-		public float Density => 1f;
 	}
 }
 
@@ -323,7 +320,6 @@ namespace Android.OS
 
 	public static class Environment
 	{
-		public const string DirectoryDownloads = "Download";
 		public static Java.IO.File ExternalStorageDirectory
 		{
 			get

@@ -11,7 +11,7 @@ using Android.Content;
 
 namespace Android.Locations
 {
-	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
+	public enum Availability { OutOfService = 0 }
 
 	public class Location
 	{
@@ -54,8 +54,6 @@ namespace Android.Locations
 		}
 
 		public IList<string> AllProviders => new List<string> { GpsProvider };
-		public bool IsProviderEnabled(string provider) => provider == GpsProvider;
-		public Location GetLastKnownLocation(string provider) => last;
 
 		public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
 		{
@@ -73,10 +71,10 @@ namespace Android.Locations
 
 namespace Android.Bluetooth
 {
-	public enum BluetoothDeviceType { Unknown = 0, Classic = 1, Le = 2, Dual = 3 }
-	public enum BluetoothTransports { Auto = 0, Bredr = 1, Le = 2 }
-	public enum GattStatus { Success = 0, Failure = 257 }
-	public enum ProfileState { Disconnected = 0, Connecting = 1, Connected = 2, Disconnecting = 3 }
+	public enum BluetoothDeviceType { Classic = 1, Le = 2 }
+	public enum BluetoothTransports { Le = 2 }
+	public enum GattStatus { Success = 0 }
+	public enum ProfileState { Connected = 2 }
 	public enum ProfileType { Gatt = 7 }
 
 	public class BluetoothManager

@@ -12,7 +12,6 @@ namespace Android.Graphics
 		public Color(int r, int g, int b, int a) { R = (byte)r; G = (byte)g; B = (byte)b; A = (byte)a; }
 
 		public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
-		public static Color Argb(int a, int r, int g, int b) => new Color(r, g, b, a);
 		public int ToArgb() => (A << 24) | (R << 16) | (G << 8) | B;
 
 		public static Color ParseColor(string s)
@@ -37,14 +36,10 @@ namespace Android.Graphics
 		public static Color DarkGray => new Color(169, 169, 169);
 		public static Color LightGray => new Color(211, 211, 211);
 		public static Color Red => new Color(255, 0, 0);
-		public static Color Green => new Color(0, 128, 0);
-		public static Color Blue => new Color(0, 0, 255);
-		public static Color Yellow => new Color(255, 255, 0);
-		public static Color Orange => new Color(255, 165, 0);
 		public static Color Transparent => new Color(0, 0, 0, 0);
 	}
 
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+	public enum TypefaceStyle { Normal = 0, Bold = 1 }
 
 	public class Typeface
 	{
@@ -55,8 +50,6 @@ namespace Android.Graphics
 		public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface(family?.FamilyName ?? "sans-serif", style);
 		public static readonly Typeface Default = new Typeface("sans-serif", TypefaceStyle.Normal);
 		public static readonly Typeface DefaultBold = new Typeface("sans-serif", TypefaceStyle.Bold);
-		public static readonly Typeface SansSerif = Default;
-		public static readonly Typeface Monospace = new Typeface("monospace", TypefaceStyle.Normal);
 	}
 }
 
@@ -75,5 +68,5 @@ namespace Android.Graphics.Drawables
 
 namespace Android.Util
 {
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+	public enum ComplexUnitType { Px = 0 }
 }

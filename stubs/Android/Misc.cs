@@ -16,7 +16,6 @@ namespace Java.IO
 		public bool IsDirectory => Directory.Exists(Path);
 		public bool Exists() => Directory.Exists(Path) || System.IO.File.Exists(Path);
 		public bool Mkdir() { Directory.CreateDirectory(Path); return true; }
-		public bool Mkdirs() => Mkdir();
 		public string[] List() => Array.ConvertAll(Directory.GetFileSystemEntries(Path), System.IO.Path.GetFileName);
 		public File[] ListFiles() => Array.ConvertAll(Directory.GetFileSystemEntries(Path), p => new File(p));
 		public override string ToString() => Path;
@@ -60,10 +59,7 @@ namespace Java.Util
 
 namespace Java.Lang
 {
-	public class JavaSystem
-	{
-		public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-	}
+	public class JavaSystem { }
 }
 
 namespace Android.Net

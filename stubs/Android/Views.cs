@@ -9,12 +9,12 @@ using Android.Util;
 
 namespace Android.Views
 {
-	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterHorizontal = 1, CenterVertical = 16, Center = 17 }
+	public enum GravityFlags { CenterHorizontal = 1 }
 
-	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+	public enum MotionEventActions { Down = 0, Up = 1 }
 
 	public class MotionEvent
 	{
@@ -39,12 +39,8 @@ namespace Android.Views
 		/// <summary>The name the host shows and taps the view by (set by the Sense controls).</summary>
 		public string Name { get; set; }
 		public ViewGroup Parent { get; internal set; }
-		public int Id { get; set; }
-		public object Tag { get; set; }
 		public virtual bool Enabled { get; set; } = true;
 		public ViewStates Visibility { get; set; } = ViewStates.Visible;
-		public bool Focusable { get; set; } = true;
-		public bool IsFocused => Context is Android.App.Activity a && a.CurrentFocus == this;
 		public Color BackgroundColor { get; private set; } = Color.Transparent;
 		public Drawable Background { get; private set; }
 		public int PaddingLeft, PaddingTop, PaddingRight, PaddingBottom;
@@ -103,12 +99,7 @@ namespace Android.Views
 			if (Context is Android.App.Activity a) a.CurrentFocus = this;
 			return true;
 		}
-		public void ClearFocus()
-		{
-			if (Context is Android.App.Activity a && a.CurrentFocus == this) a.CurrentFocus = null;
-		}
 		public virtual void Invalidate() { }
-		public void BringToFront() { Parent?.BringChildToFront(this); }
 		public bool Post(Action action) { Android.App.UiThread.Post(action); return true; }
 		public int SystemUiVisibility { get; set; }
 
@@ -127,7 +118,6 @@ namespace Android.Views
 
 		public int ChildCount => children.Count;
 		public View GetChildAt(int i) => children[i];
-		public IReadOnlyList<View> Children => children;
 
 		public virtual void AddView(View child)
 		{
@@ -144,20 +134,11 @@ namespace Android.Views
 			foreach (var c in children) c.Parent = null;
 			children.Clear();
 		}
-		public void BringChildToFront(View child)
-		{
-			if (children.Remove(child)) children.Add(child);
-		}
-
 		public class LayoutParams : ViewGroupLayoutParams
 		{
-			public const int MatchParent = -1;
-			public const int WrapContent = -2;
 			public LayoutParams(int width, int height) : base(width, height) { }
 		}
 	}
-
-	public interface IWindowManager { }
 }
 
 namespace Android.Widget

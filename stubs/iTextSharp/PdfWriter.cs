@@ -9,24 +9,10 @@ using PdfSharpCore.Pdf;
 
 namespace iTextSharp.text.pdf
 {
-	/// <summary>Page events: override what is needed; the writer's DirectContent draws on the current page.</summary>
+	/// <summary>The page event: OnEndPage runs at the end of each page; the writer's DirectContent draws on it.</summary>
 	public class PdfPageEventHelper
 	{
-		/// <summary>On Document.Open, before the first page.</summary>
-		public virtual void OnOpenDocument(PdfWriter writer, Document document)
-		{
-		}
-
-		public virtual void OnStartPage(PdfWriter writer, Document document)
-		{
-		}
-
 		public virtual void OnEndPage(PdfWriter writer, Document document)
-		{
-		}
-
-		/// <summary>On Document.Close, after the last page ended.</summary>
-		public virtual void OnCloseDocument(PdfWriter writer, Document document)
 		{
 		}
 	}
@@ -99,7 +85,6 @@ namespace iTextSharp.text.pdf
 		internal void Open()
 		{
 			pdf = new PdfDocument();
-			PageEvent?.OnOpenDocument(this, document);
 			StartPage();
 		}
 
@@ -114,7 +99,6 @@ namespace iTextSharp.text.pdf
 		internal void Close()
 		{
 			EndPage();
-			PageEvent?.OnCloseDocument(this, document);
 			pdf.Save(stream, false);
 			stream.Dispose();
 		}
@@ -128,7 +112,6 @@ namespace iTextSharp.text.pdf
 			PageNumber++;
 			y = document.TopMargin;
 			pageEmpty = true;
-			PageEvent?.OnStartPage(this, document);
 		}
 
 		void EndPage()

@@ -10,7 +10,7 @@ namespace Sense
 {
 	public class MyButton : Button
 	{
-		public enum ButtonStyle { STANDARD = 0, STANDARD_NOICON = 1, MENU = 2, TAB = 3 }
+		public enum ButtonStyle { STANDARD_NOICON = 1 }
 
 		public MyButton(ClassAppBase app) : base(app) { }
 		public int ImageDefault { get; set; }
