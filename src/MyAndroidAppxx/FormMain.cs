@@ -39,7 +39,7 @@ namespace Stehend
 		btEinstellungen.ImageBackground = Globals.theApp.GetButtonBackground( "Einstellungen");
 
 		btNeu.Visible = false;
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Landscape)
 		{
 			btAuswahl.Bounds = new Sense.Rectangle( 407, 70,		210,210);
 			btInfo.Bounds= new Sense.Rectangle(    166,310,		210,210);

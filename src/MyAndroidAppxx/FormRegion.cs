@@ -40,7 +40,7 @@ namespace Stehend
 		Dataset = Globals.theApp.dsEinstellungen;
 		Keyboard = Keyboards.keyb_alpha;
 
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Landscape)
 		{
 			myGrid1.Bounds = new Sense.Rectangle( 0, 35,1024,133);
 			tbREGION_A.Bounds	= new Sense.Rectangle(0,myGrid1.Bottom - 1,500,40);
@@ -82,7 +82,7 @@ namespace Stehend
 			}
 
 			//myGrid1
-			if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
+			if (theApp.orientation == Sense.ClassAppBase.Orientation.Landscape)
 				myGrid1.ColumnHeaderHeight = (int)(33 * Globals.theApp.fFactorY);
 			else
 				myGrid1.ColumnHeaderHeight = (int)(50 * Globals.theApp.fFactorY);
@@ -95,7 +95,7 @@ namespace Stehend
 			myGrid1.HeaderGridLineColor = Sense.ClassAppBase.GetColor("OrangeLight");
 			
 		//-----	
-		if (theApp.orientation == Sense.ClassAppBase.Orientation.Portrait)
+		if (theApp.orientation == Sense.ClassAppBase.Orientation.Landscape)
 			Globals.theApp.GridRowHeight = (int)(20 * Globals.theApp.fFactorY);// Portrait 390 x 784		
 		else
 			Globals.theApp.GridRowHeight = (int)(30 * Globals.theApp.fFactorY);// Landscape 680 x 460			

@@ -159,6 +159,34 @@ namespace Stehend.Tests
 			Assert.Contains("Knopf btTarif", app.Do("tap btClose"));
 		}
 
+		/// <summary>FormMain's three buttons, then FormRegion's grid lie inside the design grid; leaves the settings open.</summary>
+		static void AssertMainAndRegionInsideDesignGrid(AppDriver app)
+		{
+			void Inside(Func<Android.Views.View, bool> which, int count)
+			{
+				var found = new List<Android.Views.View>();
+				void Walk(Android.Views.View v, int x, int y)
+				{
+					x += v.Left;
+					y += v.Top;
+					if (which(v))
+					{
+						found.Add(v);
+						Assert.True(x >= 0 && y >= 0 && x + v.Width <= app.App.iDefaultWidth && y + v.Height <= app.App.iDefaultHeight, v.Name + " outside");
+					}
+					if (v is Android.Views.ViewGroup g)
+						for (int i = 0; i < g.ChildCount; i++) Walk(g.GetChildAt(i), x, y);
+				}
+				var root = Android.App.WindowStack.Top.Root;
+				Walk(root, -root.Left, -root.Top);
+				Assert.Equal(count, found.Count);
+			}
+			Inside(v => v.Name is "btAuswahl" or "btInfo" or "btEinstellungen", 3);
+			app.Do("tap btEinstellungen", "tap btTab2", "tap btTarif");
+			Inside(v => v is MyGrid, 1);
+			app.Do("tap btClose");
+		}
+
 		[Fact]
 		public void RotateDisplay_RestartsInTheNextOrientationWithItsKeyboards()
 		{
@@ -166,13 +194,15 @@ namespace Stehend.Tests
 			try
 			{
 				Assert.Contains("btLeft", app.Screen);
-				string screen = app.Do("tap btEinstellungen", "tap btTab3", "tap btDrehen");
+				AssertMainAndRegionInsideDesignGrid(app);
+				string screen = app.Do("tap btTab3", "tap btDrehen");
 				Assert.Equal("Portrait", app.App.GetSharedPreferences("MSNG", Android.Content.FileCreationMode.Private).GetString("ORIENTATION", ""));
 				Assert.Equal(ClassAppBase.Orientation.Portrait, app.App.orientation);
 				Assert.Contains("=== FormMain ===", screen);
 				Assert.Contains("Tastatur: btClose", screen);
 				Assert.DoesNotContain("btLeft", screen);
-				screen = app.Do("tap btEinstellungen", "tap btTab3", "tap btDrehen");
+				AssertMainAndRegionInsideDesignGrid(app);
+				screen = app.Do("tap btTab3", "tap btDrehen");
 				Assert.Equal("ReverseLandscape", app.App.GetSharedPreferences("MSNG", Android.Content.FileCreationMode.Private).GetString("ORIENTATION", ""));
 				Assert.Contains("btLeft", screen);
 			}
