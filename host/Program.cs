@@ -72,6 +72,7 @@ namespace Stehend.Host
 						p.Length > 2 ? float.Parse(p[2], System.Globalization.CultureInfo.InvariantCulture) : 0);
 					break;
 				case "caliper": Android.Bluetooth.BluetoothDevice.Feed(arg); break;
+				case "back": (WindowStack.Top?.Owner as Dialog)?.OnBackPressed(); break;
 				default: error = "unknown command: " + parts[0]; break;
 			}
 			UiThread.RunUntilIdle();
@@ -207,6 +208,7 @@ namespace Stehend.Host
 			var focused = Focused();
 			if (focused != null) sb.AppendLine("Fokus: " + (focused.Name ?? TextOf(focused)));
 			if (keys.Count > 0) sb.AppendLine("Tastatur: " + string.Join(" | ", keys));
+			if (Globals.theApp?.WaitCursor == true) sb.AppendLine("(Sanduhr)");
 			foreach (var intent in Context.ViewIntents) sb.AppendLine("Geöffnet: " + intent.Data + " (" + intent.Type + ")");
 			Context.ViewIntents.Clear();
 			return sb.ToString().TrimEnd();

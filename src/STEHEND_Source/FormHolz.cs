@@ -178,7 +178,7 @@ namespace Stehend
 
 						foreach (BluetoothDevice dev in bondedDevices)
 						{
-							if (dev.Name.ToLower().Contains("caliper"))
+							if (dev.Name != null && dev.Name.ToLower().Contains("caliper"))
 								device = dev;
 
 						}
@@ -203,6 +203,7 @@ namespace Stehend
 							}
 							else
 							{
+								btSocket?.Close();
 								btSocket = device.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
                                 try
 								{

@@ -131,6 +131,15 @@ namespace Android.App
 
 		public Android.Content.Context Context { get; }
 		public bool IsShowing { get; private set; }
+		bool cancelable = true;
+
+		public void SetCancelable(bool flag) { cancelable = flag; }
+
+		/// <summary>The back key (and a touch outside): closes the dialog unless it is not cancelable.</summary>
+		public virtual void OnBackPressed()
+		{
+			if (cancelable) Dismiss();
+		}
 
 		public void SetContentView(View view)
 		{

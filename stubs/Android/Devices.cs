@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android (Android.Locations, Android.Bluetooth): the GPS provider delivers the position the host feeds in
-// and keeps delivering the last one while updates are requested; Bluetooth has one bonded classic caliper whose socket
-// reads the bytes the host feeds in.
+// and keeps delivering the last one while updates are requested; Bluetooth has a bonded device that reports no name and
+// a bonded classic caliper that takes one socket at a time, whose socket reads the bytes the host feeds in.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -87,8 +87,9 @@ namespace Android.Bluetooth
 	public class BluetoothAdapter
 	{
 		static readonly BluetoothDevice caliper = new BluetoothDevice("Caliper");
+		static readonly BluetoothDevice unnamed = new BluetoothDevice(null);
 		public bool IsEnabled => true;
-		public ICollection<BluetoothDevice> BondedDevices => new List<BluetoothDevice> { caliper };
+		public ICollection<BluetoothDevice> BondedDevices => new List<BluetoothDevice> { unnamed, caliper };
 	}
 
 	public class BluetoothDevice
@@ -105,17 +106,23 @@ namespace Android.Bluetooth
 		public string Name { get; }
 		public BluetoothDeviceType Type => BluetoothDeviceType.Classic;
 
-		public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket(new ReceivedStream());
+		public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket(closed => new ReceivedStream(closed));
 
 		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt();
 
 		class ReceivedStream : Stream
 		{
 			readonly Queue<byte> reading = new Queue<byte>();
+			readonly CancellationToken closed;
+			public ReceivedStream(CancellationToken closed) { this.closed = closed; }
 			public override int ReadByte()
 			{
-				if (reading.Count == 0)
-					foreach (byte b in received.Take()) reading.Enqueue(b);
+				try
+				{
+					if (reading.Count == 0)
+						foreach (byte b in received.Take(closed)) reading.Enqueue(b);
+				}
+				catch (OperationCanceledException) { throw new IOException("socket closed"); }
 				return reading.Dequeue();
 			}
 			public override int Read(byte[] buffer, int offset, int count)
@@ -137,10 +144,27 @@ namespace Android.Bluetooth
 
 	public class BluetoothSocket
 	{
-		internal BluetoothSocket(Stream input) { InputStream = input; }
+		/// <summary>The socket connected to the caliper, which takes no second one until it is closed.</summary>
+		static BluetoothSocket connected;
+		readonly CancellationTokenSource closed = new CancellationTokenSource();
+
+		internal BluetoothSocket(Func<CancellationToken, Stream> input) { InputStream = input(closed.Token); }
 		public Stream InputStream { get; }
 		public bool IsConnected { get; private set; }
-		public void Connect() { IsConnected = true; }
+
+		public void Connect()
+		{
+			if (closed.IsCancellationRequested || Interlocked.CompareExchange(ref connected, this, null) != null)
+				throw new IOException("read failed, socket might closed or timeout");
+			IsConnected = true;
+		}
+
+		public void Close()
+		{
+			closed.Cancel();
+			IsConnected = false;
+			Interlocked.CompareExchange(ref connected, null, this);
+		}
 	}
 
 	public class BluetoothGatt

@@ -10,6 +10,7 @@ using Android.Util;
 namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Gone = 8 }
+	public enum StatusBarVisibility { Visible = 0 }
 
 	[Flags]
 	public enum GravityFlags { CenterHorizontal = 1 }
@@ -101,7 +102,7 @@ namespace Android.Views
 		}
 		public virtual void Invalidate() { }
 		public bool Post(Action action) { Android.App.UiThread.Post(action); return true; }
-		public int SystemUiVisibility { get; set; }
+		public StatusBarVisibility SystemUiVisibility { get; set; }
 
 		public class TouchEventArgs : EventArgs
 		{

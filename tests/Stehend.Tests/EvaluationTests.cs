@@ -67,5 +67,15 @@ namespace Stehend.Tests
 			app.Do("tap btAuswertung");
 			Assert.Contains("Zugriff auf Datei", app.Do("tap btAusdruck1"));
 		}
+
+		[Fact]
+		public void AnAssortmentPrintoutWithoutTheSpeciesDistributionStopsAndEndsTheWaitCursor()
+		{
+			using var app = ListWithTrees();
+			File.WriteAllLines(Globals.stammdaten, File.ReadAllLines(Globals.stammdaten).Where(l => !(l.StartsWith("BU;") && char.IsDigit(l[3]))));
+			app.Do("tap btClose", "tap btEinstellungen", "tap btTab2", "tap btKonfig", "tap Ja", "tap OK", "tap btClose", "tap btAuswahl", "tap btAuswertung");
+			Assert.Contains("Sortiments-Verteilung nicht vollständig", app.Do("tap btAusdruck2"));
+			Assert.DoesNotContain("(Sanduhr)", app.Do("tap Abbruch"));
+		}
 	}
 }

@@ -16,11 +16,11 @@ namespace Stehend.Tests
 		}
 
 		[Fact]
-		public void QuitAsksFirst()
+		public void QuitAsksFirst_TheBackKeyClosesNoWindow()
 		{
 			using var app = new AppDriver();
-			Assert.Contains("Programm beenden?", app.Do("tap btClose"));
-			Assert.Contains("=== FormMain ===", app.Do("tap Nein"));
+			Assert.Contains("Programm beenden?", app.Do("tap btClose", "back"));   // the back key leaves the question open
+			Assert.Contains("=== FormMain ===", app.Do("tap Nein", "back"));
 			app.Do("tap btClose", "tap Ja");
 			Assert.Empty(Android.App.WindowStack.Windows);
 		}

@@ -138,6 +138,9 @@ namespace Stehend.Tests
 			Assert.Equal("TA - - 1 20 3 35 - -", Records());
 			app.Do("type 32", "tap btEnter", "type 45", "tap btEnter");   // a caliper typing into the diameter field
 			Assert.Equal("TA - - 1 20 3 35 - -\nTA - - 1 30 5 97 - -\nTA - - 1 45 8 254 - -", Records());
+			Thread.Sleep(5500);   // the next reading comes on the loop's next connection
+			app.Do("caliper TA;1;1;25");
+			Assert.EndsWith("TA - - 1 25 4 62 - -", Records());
 			Assert.Contains("Kluppen-Modus ausgeschaltet!", app.Do("tap Etc", "tap btKluppe"));
 			Assert.Contains("btKluppe Kluppe = aus", app.Do("tap OK", "tap Etc"));
 			Assert.NotEqual(Color.Red, Key(app, "btKluppe").BackgroundColor);

@@ -65,7 +65,7 @@ namespace Sense
 		/// <summary>A text of the app's ini file; the text itself when it has none.</summary>
 		public virtual string GetKonfigString(string section, string text) => text;
 
-		public virtual void HideNavigationBar(View view) { view.SystemUiVisibility = 0x1002; }
+		public virtual void HideNavigationBar(View view) { view.SystemUiVisibility = (StatusBarVisibility)0x1002; }
 
 		/// <summary>Closes the active form and shows the next one (null ends the program).</summary>
 		public async Task SwitchToForm(FormBase form)

@@ -23,6 +23,7 @@ namespace Sense
 		public FormBase(ClassAppBase app, int theme) : base(app, theme)
 		{
 			theApp = app;
+			SetCancelable(false);
 			layoutmain = new AbsoluteLayout(app);
 			layoutmain.LayoutParameters = new AbsoluteLayout.LayoutParams(Width, Height, 0, 0);
 			layoutmain.SetBackgroundColor(app.BackColorForm);

@@ -15,6 +15,7 @@ namespace Sense
 		public MyDialog(ClassAppBase app, string caption) : base(app, 0)
 		{
 			theApp = app;
+			SetCancelable(false);
 			layout = new AbsoluteLayout(app);
 			layout.LayoutParameters = new FrameLayout.LayoutParams(-1, -1);
 			panel = new MyLabel(app);

@@ -862,6 +862,7 @@ namespace Stehend
 						}
 						if (pfl != true)
 						{
+							((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
 							await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
 							return;
 						}
@@ -1219,6 +1220,7 @@ namespace Stehend
 						}
 						if (pfl != true)
 						{
+							((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
 							await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
 							return;
 						}
