@@ -105,7 +105,7 @@ namespace Stehend
         public static void ProcessBuffer(byte[] buffer, int len)
         {
             string temp = Encoding.Unicode.GetString(buffer, 0, len);
-            if (temp != "" && temp.Contains("\u2072") == false && Globals.theApp.activeForm == Globals.theApp.formHolz)
+            if (temp != "" && temp.Contains("\u2072") == false && Globals.theApp.activeForm == Globals.theApp.formHolz && Globals.theApp.formGps?.IsShowing != true)
             {
                 int sStart = 0;
                 while (temp != "")
@@ -519,11 +519,11 @@ namespace Stehend
                 {
                     Keyboards.keyb_holz.keys[i + 4].Text1 = Globals.tcHA_KEYB[i];
                 }
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 4 && i < Globals.tcNA_KURZ.Length; i++)
                 {
                     Keyboards.keyb_holz.keys[i + 16].Text1 = Globals.tcNA_KURZ[i];
                 }
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < 4 && i < Globals.tcKAL_KURZ.Length; i++)
                 {
                     Keyboards.keyb_holz.keys[i + 20].Text1 = Globals.tcKAL_KURZ[i];
                 }
@@ -973,6 +973,8 @@ namespace Stehend
                         Globals.theApp.GpsDetect();
                         return;
                     }
+                    Globals.theApp.strLat = null;
+                    Globals.theApp.strLong = null;
                     Globals.theApp.formGps = new FormGps(Globals.theApp, this);
                     Globals.theApp.formGps.Show();
                 }

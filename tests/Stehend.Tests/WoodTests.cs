@@ -123,6 +123,8 @@ namespace Stehend.Tests
 			screen = app.Do("tap OK", "tap btEnde", "type 20", "tap btEnter");
 			Assert.Contains("=== FormHolz ===", screen);
 			Assert.EndsWith("FI - - 1 20 3 35 - -", Records());
+			app.App.WriteKonfig("GPS", 2);   // moved on: the GPS window takes no earlier tree's position
+			Assert.Contains("=== FormGps ===", app.Do("gps 47.6 11.35", "type 25", "tap btEnter", "tap OK"));
 		}
 
 		[Fact]
@@ -141,9 +143,27 @@ namespace Stehend.Tests
 			Thread.Sleep(5500);   // the next reading comes on the loop's next connection
 			app.Do("caliper TA;1;1;25");
 			Assert.EndsWith("TA - - 1 25 4 62 - -", Records());
+			app.App.WriteKonfig("GPS", 2);   // a reading while the GPS window waits leaves that window's tree alone
+			Thread.Sleep(5500);
+			Assert.Contains("=== FormGps ===", app.Do("caliper TA;1;1;30"));
+			Thread.Sleep(5500);
+			app.Do("caliper BU;1;1;45", "gps 47.5 11.25", "tap OK");
+			Assert.EndsWith("TA - - 1 30 5 97 47 30 00.00 11 15 00.00", Records());
+			app.App.WriteKonfig("GPS", 3);
 			Assert.Contains("Kluppen-Modus ausgeschaltet!", app.Do("tap Etc", "tap btKluppe"));
 			Assert.Contains("btKluppe Kluppe = aus", app.Do("tap OK", "tap Etc"));
 			Assert.NotEqual(Color.Red, Key(app, "btKluppe").BackgroundColor);
+		}
+
+		[Fact]
+		public void MasterDataWithThreeNaCodesOffersThemInTheWoodRecording()
+		{
+			using var app = Start();
+			File.WriteAllLines(Globals.stammdaten, File.ReadAllLines(Globals.stammdaten).Where(l => !l.StartsWith("PF;") && !l.StartsWith("ZN;")));
+			app.Do("tap btClose", "tap btClose", "tap btEinstellungen", "tap btTab2", "tap btKonfig", "tap Ja", "tap OK", "tap btClose");
+			string screen = app.Do("tap btAuswahl", "tap btHolz", "tap NA");
+			Assert.Contains("Durchforstung", screen);
+			Assert.DoesNotContain("Pflege", screen);
 		}
 
 		[Fact]
