@@ -97,8 +97,11 @@ namespace Stehend
              tbKluppe.Top = -1000;
 
 
-            thread = new Thread(new ThreadStart(VerschiebeTask));
-            thread.Start();
+            if (thread == null)
+            {
+                thread = new Thread(new ThreadStart(VerschiebeTask));
+                thread.Start();
+            }
 
         }
 

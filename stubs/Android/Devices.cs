@@ -106,11 +106,11 @@ namespace Android.Bluetooth
 		public string Name { get; }
 		public BluetoothDeviceType Type => BluetoothDeviceType.Classic;
 
-		public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket(closed => new ReceivedStream(closed));
+		public BluetoothSocket CreateRfcommSocketToServiceRecord(Java.Util.UUID uuid) => new BluetoothSocket();
 
 		public BluetoothGatt ConnectGatt(Context context, bool autoConnect, BluetoothGattCallback callback, BluetoothTransports transport) => new BluetoothGatt();
 
-		class ReceivedStream : Stream
+		internal class ReceivedStream : Stream
 		{
 			readonly Queue<byte> reading = new Queue<byte>();
 			readonly CancellationToken closed;
@@ -148,7 +148,7 @@ namespace Android.Bluetooth
 		static BluetoothSocket connected;
 		readonly CancellationTokenSource closed = new CancellationTokenSource();
 
-		internal BluetoothSocket(Func<CancellationToken, Stream> input) { InputStream = input(closed.Token); }
+		internal BluetoothSocket() { InputStream = new BluetoothDevice.ReceivedStream(closed.Token); }
 		public Stream InputStream { get; }
 		public bool IsConnected { get; private set; }
 

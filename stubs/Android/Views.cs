@@ -10,7 +10,7 @@ using Android.Util;
 namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Gone = 8 }
-	public enum StatusBarVisibility { Visible = 0 }
+	public enum StatusBarVisibility { }
 
 	[Flags]
 	public enum GravityFlags { CenterHorizontal = 1 }

@@ -149,7 +149,6 @@ namespace Stehend.Tests
 			Thread.Sleep(5500);
 			app.Do("caliper BU;1;1;45", "gps 47.5 11.25", "tap OK");
 			Assert.EndsWith("TA - - 1 30 5 97 47 30 00.00 11 15 00.00", Records());
-			app.App.WriteKonfig("GPS", 3);
 			Assert.Contains("Kluppen-Modus ausgeschaltet!", app.Do("tap Etc", "tap btKluppe"));
 			Assert.Contains("btKluppe Kluppe = aus", app.Do("tap OK", "tap Etc"));
 			Assert.NotEqual(Color.Red, Key(app, "btKluppe").BackgroundColor);
