@@ -147,7 +147,7 @@ namespace Stehend
                             {
                                 Globals.theApp.RunOnUiThread(new Action(async () =>
                                 {
-                                        Globals.theApp.formHolz.tbBHD.SetValue((long)wert);
+                                        Globals.theApp.formHolz.tbBHD.SetValue(wert);
                                     await Globals.theApp.formHolz.Calc("BHD");
                                     Globals.theApp.formHolz.btEnter_Click(null, null);
 
@@ -1270,7 +1270,7 @@ namespace Stehend
                     {
                         if (Globals.theApp.dsEinstellungen.Load("TARIF").GetFormatedValue() != csTarif)
                         {
-                            if (csTarif != "     " && (uint)iStufenann != Globals.iStufenanzahl)
+                            if (csTarif != "     " && iStufenann != Globals.iStufenanzahl)
                             {
                                 for (int j = 0; j < 60; j++)
                                 {
@@ -1290,7 +1290,7 @@ namespace Stehend
                     }
                     Globals.theApp.dsEinstellungen.MoveNext();
                 }
-                if (csTarif != "     " && (uint)iStufenann != Globals.iStufenanzahl)
+                if (csTarif != "     " && iStufenann != Globals.iStufenanzahl)
                 {
                     for (int j = 0; j < 60; j++)
                     {
