@@ -92,8 +92,7 @@ namespace Stehend
             this.tbDMSTUFE.SetProperties(Dataset.Field("DMSTUFE"), 1, null, null, null, 6);
             this.tbKUBATUR.SetProperties(Dataset.Field("KUBATUR"), 1, null, null, null, 7);
 
-            ClassDbField Kluppe = new ClassDbField("Kluppe", ValidationType.None, 100, 0);
-            this.tbKluppe.SetProperties(Kluppe, 1, null, null, null, 5);
+            this.tbKluppe.SetProperties(new ClassDbField("Kluppe", ValidationType.None, 100, 0), 1, null, null, null, 5);
              tbKluppe.Top = -1000;
 
 
@@ -177,9 +176,7 @@ namespace Stehend
 					if (adapter.IsEnabled)
 					{
 						BluetoothDevice device = null;
-						ICollection<BluetoothDevice> bondedDevices = adapter.BondedDevices;
-
-						foreach (BluetoothDevice dev in bondedDevices)
+						foreach (BluetoothDevice dev in adapter.BondedDevices)
 						{
 							if (dev.Name != null && dev.Name.ToLower().Contains("caliper"))
 								device = dev;
@@ -197,8 +194,7 @@ namespace Stehend
 								}
 								else
 								{
-									IList<BluetoothDevice> l = manager.GetConnectedDevices(ProfileType.Gatt);
-									if (!l.Contains(device))
+									if (!manager.GetConnectedDevices(ProfileType.Gatt).Contains(device))
 									{
 										gatt.Connect();
 									}
@@ -266,19 +262,15 @@ namespace Stehend
 			public override void OnServicesDiscovered(BluetoothGatt gatt, [GeneratedEnum] Android.Bluetooth.GattStatus status)
 			{
 				base.OnServicesDiscovered(gatt, status);
-				IList<BluetoothGattService> l = gatt.Services;
-
-				foreach (BluetoothGattService s in l)
+				foreach (BluetoothGattService s in gatt.Services)
 				{
 					if (s.Uuid.ToString().ToUpper() == "49535343-FE7D-4AE5-8FA9-9FAFD205E455")
 					{
-						IList<BluetoothGattCharacteristic> lc = s.Characteristics;
-						foreach (BluetoothGattCharacteristic c in lc)
+						foreach (BluetoothGattCharacteristic characteristic in s.Characteristics)
 						{
-							if (c.Uuid.ToString().ToUpper() == "49535343-1E4D-4BD9-BA61-23C647249616")
+							if (characteristic.Uuid.ToString().ToUpper() == "49535343-1E4D-4BD9-BA61-23C647249616")
 							{
-								BluetoothGattCharacteristic characteristic = c;
-								bool res = gatt.SetCharacteristicNotification(characteristic, true);
+								gatt.SetCharacteristicNotification(characteristic, true);
 
 								BluetoothGattDescriptor descriptor = characteristic.GetDescriptor(Java.Util.UUID.FromString("00002902-0000-1000-8000-00805f9b34fb"));
 								byte[] val = new byte[BluetoothGattDescriptor.EnableNotificationValue.Count];
@@ -934,8 +926,7 @@ namespace Stehend
             
             System.Console.WriteLine("EnterNoGps Latitude " + Field("LATITUDE").GetFormatedValue());
 
-           bool result = await SaveDs();
-            if (result == true)
+            if (await SaveDs() == true)
             {
                 Dataset.MoveNext();
                 ShowPrev();
@@ -1049,8 +1040,7 @@ namespace Stehend
             {
                     if (Field("LATITUDE").IsEmpty && Field("LONGITUDE").IsEmpty)
                     {
-                        DialogResult result = await Globals.theApp.ShowMessageYesNo1(Globals.GetText("Bisher war keine Position gespeichert. Keine Position beibehalten oder aktuelle Position übernehmen?"),Globals.GetText("Keine"),Globals.GetText("Aktuell"));
-                        if (result == DialogResult.Yes)
+                        if (await Globals.theApp.ShowMessageYesNo1(Globals.GetText("Bisher war keine Position gespeichert. Keine Position beibehalten oder aktuelle Position übernehmen?"),Globals.GetText("Keine"),Globals.GetText("Aktuell")) == DialogResult.Yes)
                         {
                             aktuell = false;
                         }
@@ -1058,8 +1048,7 @@ namespace Stehend
 
                     else
                     {
-                        DialogResult result = await Globals.theApp.ShowMessageYesNo(Globals.GetText("Alte Position beibehalten oder aktuelle Position übernehmen?"), Globals.GetText("Alt"), Globals.GetText("Aktuell"));
-                        if (result == DialogResult.Yes)
+                        if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Alte Position beibehalten oder aktuelle Position übernehmen?"), Globals.GetText("Alt"), Globals.GetText("Aktuell")) == DialogResult.Yes)
                         {
                             aktuell = false;
                         }
@@ -1119,9 +1108,7 @@ namespace Stehend
             // evtl. MsgBox Satz wirklich löschen
             if (Dataset.Eof == false)
             {
-                DialogResult result = await  Globals.theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?"));
-
-                if (result == DialogResult.Yes)
+                if (await Globals.theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?")) == DialogResult.Yes)
                 {
                     await Focus();
                     Dataset.DeleteDs();
@@ -1192,9 +1179,7 @@ namespace Stehend
         //---	TouchUp
         async private void btBackup_Click(object sender, EventArgs e)
         {
-            DialogResult result = await Globals.theApp.ShowMessageYesNo2(Globals.GetText("Manuelle Datensicherung durchführen?"), Globals.GetText("OK"), Globals.GetText("Abbruch"));
-
-            if (result == DialogResult.Yes)
+            if (await Globals.theApp.ShowMessageYesNo2(Globals.GetText("Manuelle Datensicherung durchführen?"), Globals.GetText("OK"), Globals.GetText("Abbruch")) == DialogResult.Yes)
             {
                 int iIndex = Dataset.Index;
                 await Globals.theApp.Sichern(false, 0);
