@@ -109,7 +109,7 @@ namespace Stehend
             string temp = Encoding.Unicode.GetString(buffer, 0, len);
             if (temp != "" && temp.Contains("\u2072") == false && Globals.theApp.activeForm == Globals.theApp.formHolz && Globals.theApp.formGps?.IsShowing != true)
             {
-                int sStart = 0;
+                int iField = 0;
                 while (temp != "")
                 {
                     int pos = temp.IndexOf(';');
@@ -124,7 +124,7 @@ namespace Stehend
                         sub = temp;
                         temp = "";
                     }
-                    switch (sStart)
+                    switch (iField)
                     {
                         case 0:
                             if (sub != "")
@@ -156,7 +156,7 @@ namespace Stehend
                             break;
 
                     }
-                    sStart++;
+                    iField++;
                 }
             }
         }
