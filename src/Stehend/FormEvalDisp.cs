@@ -111,25 +111,25 @@ namespace Stehend
 			gridRundholz.SelectionBackColor = ClassAppBase.GetColor("#51964d");
 			gridRundholz.SelectionForeColor = ClassAppBase.GetColor("White");
 
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
-				gridRundholz.ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50d / 1000d);
+			if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
+				gridRundholz.ColumnHeaderHeight = (int)(Globals.theApp.iDefaultHeight * 50d / 1000d);
 			else
-				gridRundholz.ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55d / 1000d);
-			gridRundholz.ColumnHeaderHeight = (int)(gridRundholz.ColumnHeaderHeight * ((ClassAppBase)Globals.theApp).fFactorY);
-			float fSize = 16 * ((ClassAppBase)Globals.theApp).fFactorFont;
-			gridRundholz.HeaderStyle.Font = new Sense.Font(((ClassAppBase)Globals.theApp).FontGeneral, fSize, TypefaceStyle.Bold);
+				gridRundholz.ColumnHeaderHeight = (int)(Globals.theApp.iDefaultHeight * 55d / 1000d);
+			gridRundholz.ColumnHeaderHeight = (int)(gridRundholz.ColumnHeaderHeight * Globals.theApp.fFactorY);
+			float fSize = 16 * Globals.theApp.fFactorFont;
+			gridRundholz.HeaderStyle.Font = new Sense.Font(Globals.theApp.FontGeneral, fSize, TypefaceStyle.Bold);
 			gridRundholz.HeaderStyle.ForeColor = ClassAppBase.GetColor("OrangeLight");
 			gridRundholz.HeaderStyle.BackColor = ClassAppBase.GetColor("Black");
 			gridRundholz.HeaderGridLineColor = gridRundholz.HeaderStyle.ForeColor;
 
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
-				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50d / 1000d);
+			if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
+				Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 50d / 1000d);
 			else
-				((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55d / 1000d);
-			((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).GridRowHeight * ((ClassAppBase)Globals.theApp).fFactorY);
-			gridRundholz.RowHeight = ((ClassAppBase)Globals.theApp).GridRowHeight;
-			fSize = 14 * ((ClassAppBase)Globals.theApp).fFactorFont;
-			gridRundholz.Font = new Sense.Font(((ClassAppBase)Globals.theApp).FontGeneral, fSize, TypefaceStyle.Bold);
+				Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 55d / 1000d);
+			Globals.theApp.GridRowHeight = (int)(Globals.theApp.GridRowHeight * Globals.theApp.fFactorY);
+			gridRundholz.RowHeight = Globals.theApp.GridRowHeight;
+			fSize = 14 * Globals.theApp.fFactorFont;
+			gridRundholz.Font = new Sense.Font(Globals.theApp.FontGeneral, fSize, TypefaceStyle.Bold);
 			gridRundholz.ForeColor = ClassAppBase.GetColor("Black");
 			gridRundholz.AlternatingForeColor = ClassAppBase.GetColor("Black");
 			gridRundholz.BackColor = ClassAppBase.GetColor("White");
@@ -164,13 +164,13 @@ namespace Stehend
 			{
 				MyGrid.Row rowTmp;
 				if (Hilf == 0)
-					rowTmp = new MyGrid.Row(new string[] { Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["BAUMART"].ToString(), string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString(), string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100 / ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString())) });
+					rowTmp = new MyGrid.Row(new string[] { Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["BAUMART"].ToString(), string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString(), string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100 / Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString())) });
 				else
-					rowTmp = new MyGrid.Row(new string[] { Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["NA"].ToString(), string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString(), string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100 / ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString())) });
+					rowTmp = new MyGrid.Row(new string[] { Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["NA"].ToString(), string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString(), string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100 / Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString())) });
 				rowTmp.Height = gridRundholz.RowHeight;
 				gridRundholz.Rows.Add(rowTmp);
-				dKub = dKub + ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
-				lStk = lStk + ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
+				dKub = dKub + Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
+				lStk = lStk + Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
 			}
 			MyGrid.Row row = new MyGrid.Row();
 			row.Height = gridRundholz.RowHeight;
@@ -186,7 +186,7 @@ namespace Stehend
 
 		public async override void btClose_Click(object sender, EventArgs e)
 		{
-			await ((ClassAppBase)Globals.theApp).SwitchToForm(Globals.theApp.formSelFile);
+			await Globals.theApp.SwitchToForm(Globals.theApp.formSelFile);
 		}
 
 		public async void btNutzungsart_Click(object sender, EventArgs e)
@@ -450,7 +450,7 @@ namespace Stehend
 
 		public async Task AusdruckAufnahme()
 		{
-			((ClassAppBase)Globals.theApp).ShowWaitCursor(true);
+			Globals.theApp.ShowWaitCursor(true);
 			try
 			{
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
@@ -489,20 +489,20 @@ namespace Stehend
 				int iPalmen = 0;
 				while (!Globals.theApp.dsHolzdaten.Eof)
 				{
-					if (((ClassAppBase)Globals.theApp).TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
+					if (Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
 						sBaumart[iPalmen++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
-					int iColumn = ((ClassAppBase)Globals.theApp).TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
-					int iRow = ((ClassAppBase)Globals.theApp).TextOffset(Globals.tcSTUFE, Globals.theApp.dsHolzdaten.Load("DMSTUFE").GetFormatedValue());
+					int iColumn = Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
+					int iRow = Globals.theApp.TextOffset(Globals.tcSTUFE, Globals.theApp.dsHolzdaten.Load("DMSTUFE").GetFormatedValue());
 					if (iColumn >= 0 && iRow >= 0)
 					{
-						lStk[iColumn, iRow] = lStk[iColumn, iRow] + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKub[iColumn, iRow] = lKub[iColumn, iRow] + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStk[iColumn, iRow] = lStk[iColumn, iRow] + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKub[iColumn, iRow] = lKub[iColumn, iRow] + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 
-						lStkAnzahl[iColumn] = lStkAnzahl[iColumn] + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKubSum[iColumn] = lKubSum[iColumn] + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStkAnzahl[iColumn] = lStkAnzahl[iColumn] + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKubSum[iColumn] = lKubSum[iColumn] + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 
-						lStkAnzahlGes = lStkAnzahlGes + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKubSumGes = lKubSumGes + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStkAnzahlGes = lStkAnzahlGes + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKubSumGes = lKubSumGes + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 					}
 					Globals.theApp.dsHolzdaten.MoveNext();
 				}
@@ -748,7 +748,7 @@ namespace Stehend
 					pdfdoc.Add(pdfpar);
 				}
 
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
+				Globals.theApp.ShowWaitCursor(false);
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
 				{
 					rtf.save(filename);
@@ -764,7 +764,7 @@ namespace Stehend
 				}
 				else
 				{
-					await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
+					await Globals.theApp.ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
 				}
 
 				Android.Media.MediaScannerConnection.ScanFile(Globals.theApp, new string[] { filename }, null, null);
@@ -773,14 +773,14 @@ namespace Stehend
 			{
 				string strMessage = "Zugriff auf Datei 'xxx' nicht möglich, da diese von einem anderen Programm verwendet wird.";
 				strMessage = strMessage.Replace("xxx", filename);
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
-				await ((ClassAppBase)Globals.theApp).ShowMessageOk(strMessage);
+				Globals.theApp.ShowWaitCursor(false);
+				await Globals.theApp.ShowMessageOk(strMessage);
 			}
 		}
 
 		public async Task AusdruckSortiment()
 		{
-			((ClassAppBase)Globals.theApp).ShowWaitCursor(true);
+			Globals.theApp.ShowWaitCursor(true);
 			try
 			{
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
@@ -862,8 +862,8 @@ namespace Stehend
 						}
 						if (pfl != true)
 						{
-							((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
-							await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
+							Globals.theApp.ShowWaitCursor(false);
+							await Globals.theApp.ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
 							return;
 						}
 
@@ -989,11 +989,11 @@ namespace Stehend
 										par.setText(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
 										break;
 									case 3:
-										par.setText(string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100));
+										par.setText(string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100));
 										break;
 									case 4:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1001,8 +1001,8 @@ namespace Stehend
 										dMit = dMit + dTemp;
 										break;
 									case 5:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1010,8 +1010,8 @@ namespace Stehend
 										dTan1 = dTan1 + dTemp;
 										break;
 									case 6:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1019,8 +1019,8 @@ namespace Stehend
 										dTan2 = dTan2 + dTemp;
 										break;
 									case 7:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1028,8 +1028,8 @@ namespace Stehend
 										dTan3 = dTan3 + dTemp;
 										break;
 									case 8:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1037,8 +1037,8 @@ namespace Stehend
 										dTan4 = dTan4 + dTemp;
 										break;
 									case 9:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) / 1000000;
 										if (dTemp > 0)
 											par.setText(string.Format("{0,4:0.00}", dTemp));
 										else
@@ -1047,8 +1047,8 @@ namespace Stehend
 										break;
 								}
 							}
-							iStückEinz = iStückEinz + ((ClassAppBase)Globals.theApp).ConvertToInt(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
-							dKubEinz = dKubEinz + ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
+							iStückEinz = iStückEinz + Globals.theApp.ConvertToInt(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
+							dKubEinz = dKubEinz + Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
 						}
 					}
 					par = rtf.addParagraph();
@@ -1220,8 +1220,8 @@ namespace Stehend
 						}
 						if (pfl != true)
 						{
-							((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
-							await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
+							Globals.theApp.ShowWaitCursor(false);
+							await Globals.theApp.ShowMessageOk(Globals.GetText("Ausdruck nicht möglich, da Sortiments-Verteilung nicht vollständig!"), Globals.GetText("Abbruch"));
 							return;
 						}
 
@@ -1350,11 +1350,11 @@ namespace Stehend
 										pdfcell.Phrase = new iTextSharp.text.Phrase(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString(), pdffont);
 										break;
 									case 3:
-										pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), pdffont);
+										pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100), pdffont);
 										break;
 									case 4:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS1"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1362,8 +1362,8 @@ namespace Stehend
 										dMit = dMit + dTemp;
 										break;
 									case 5:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS2"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1371,8 +1371,8 @@ namespace Stehend
 										dTan1 = dTan1 + dTemp;
 										break;
 									case 6:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS3"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1380,8 +1380,8 @@ namespace Stehend
 										dTan2 = dTan2 + dTemp;
 										break;
 									case 7:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS4"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1389,8 +1389,8 @@ namespace Stehend
 										dTan3 = dTan3 + dTemp;
 										break;
 									case 8:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS5"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1398,8 +1398,8 @@ namespace Stehend
 										dTan4 = dTan4 + dTemp;
 										break;
 									case 9:
-										if (((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) > 0)
-											dTemp = ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * ((ClassAppBase)Globals.theApp).ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) / 1000000;
+										if (Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) > 0)
+											dTemp = Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) * Globals.theApp.ConvertToLong(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["HS6"].ToString()) / 1000000;
 										if (dTemp > 0)
 											pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0.00}", dTemp), pdffont);
 										else
@@ -1409,8 +1409,8 @@ namespace Stehend
 								}
 								pdftable.AddCell(pdfcell);
 							}
-							iStückEinz = iStückEinz + ((ClassAppBase)Globals.theApp).ConvertToInt(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
-							dKubEinz = dKubEinz + ((ClassAppBase)Globals.theApp).ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
+							iStückEinz = iStückEinz + Globals.theApp.ConvertToInt(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["STK"].ToString());
+							dKubEinz = dKubEinz + Globals.theApp.ConvertToDouble(Sense.GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[n]["KUBATUR"].ToString()) / 100;
 						}
 					}
 
@@ -1525,7 +1525,7 @@ namespace Stehend
 				Sense.GlobalsDb.mydataset.Tables.Remove(Globals.theApp.dsHolzdaten.TableName);
 				Globals.theApp.dsHolzdaten.Reset("ID_FILE = " + Globals.ID_File);
 
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
+				Globals.theApp.ShowWaitCursor(false);
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
 				{
 					rtf.save(filename);
@@ -1541,7 +1541,7 @@ namespace Stehend
 				}
 				else
 				{
-					await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
+					await Globals.theApp.ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
 				}
 
 				Android.Media.MediaScannerConnection.ScanFile(Globals.theApp, new string[] { filename }, null, null);
@@ -1550,15 +1550,15 @@ namespace Stehend
 			{
 				string strMessage = "Zugriff auf Datei 'xxx' nicht möglich, da diese von einem anderen Programm verwendet wird.";
 				strMessage = strMessage.Replace("xxx", filename);
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
-				await ((ClassAppBase)Globals.theApp).ShowMessageOk(strMessage);
+				Globals.theApp.ShowWaitCursor(false);
+				await Globals.theApp.ShowMessageOk(strMessage);
 			}
 		}
 
 
 		public async Task AusdruckNutzungsart()
 		{
-			((ClassAppBase)Globals.theApp).ShowWaitCursor(true);
+			Globals.theApp.ShowWaitCursor(true);
 			try
 			{
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
@@ -1594,20 +1594,20 @@ namespace Stehend
 				int iPalmen = 0;
 				while (!Globals.theApp.dsHolzdaten.Eof)
 				{
-					if (((ClassAppBase)Globals.theApp).TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
+					if (Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
 						sBaumart[iPalmen++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
-					int iColumn = ((ClassAppBase)Globals.theApp).TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
-					int iRow = ((ClassAppBase)Globals.theApp).TextOffset(Globals.tcNA_KURZ, Globals.theApp.dsHolzdaten.Load("NA").GetFormatedValue());
+					int iColumn = Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
+					int iRow = Globals.theApp.TextOffset(Globals.tcNA_KURZ, Globals.theApp.dsHolzdaten.Load("NA").GetFormatedValue());
 					if (iColumn >= 0 && iRow >= 0)
 					{
-						lStk[iColumn, iRow] = lStk[iColumn, iRow] + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKub[iColumn, iRow] = lKub[iColumn, iRow] + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStk[iColumn, iRow] = lStk[iColumn, iRow] + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKub[iColumn, iRow] = lKub[iColumn, iRow] + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 
-						lStkAnzahl[iColumn] = lStkAnzahl[iColumn] + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKubSum[iColumn] = lKubSum[iColumn] + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStkAnzahl[iColumn] = lStkAnzahl[iColumn] + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKubSum[iColumn] = lKubSum[iColumn] + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 
-						lStkAnzahlGes = lStkAnzahlGes + ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
-						lKubSumGes = lKubSumGes + ((ClassAppBase)Globals.theApp).ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * ((ClassAppBase)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
+						lStkAnzahlGes = lStkAnzahlGes + Globals.theApp.ConvertToInt(Globals.theApp.dsHolzdaten.Load("STK").lVal);
+						lKubSumGes = lKubSumGes + Globals.theApp.ConvertToLong(Globals.theApp.dsHolzdaten.Load("KUBATUR").lVal) * Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("KOR_FAKTOR_N").lVal) / 100;
 					}
 					Globals.theApp.dsHolzdaten.MoveNext();
 				}
@@ -1854,7 +1854,7 @@ namespace Stehend
 					pdfdoc.Add(pdfpar);
 				}
 
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
+				Globals.theApp.ShowWaitCursor(false);
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
 				{
 					rtf.save(filename);
@@ -1870,7 +1870,7 @@ namespace Stehend
 				}
 				else
 				{
-					await ((ClassAppBase)Globals.theApp).ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
+					await Globals.theApp.ShowMessageOk(Globals.GetText("Ausdruck wurde erstellt!"));
 				}
 
 
@@ -1880,8 +1880,8 @@ namespace Stehend
 			{
 				string strMessage = "Zugriff auf Datei 'xxx' nicht möglich, da diese von einem anderen Programm verwendet wird.";
 				strMessage = strMessage.Replace("xxx", filename);
-				((ClassAppBase)Globals.theApp).ShowWaitCursor(false);
-				await ((ClassAppBase)Globals.theApp).ShowMessageOk(strMessage);
+				Globals.theApp.ShowWaitCursor(false);
+				await Globals.theApp.ShowMessageOk(strMessage);
 			}
 		}
 
