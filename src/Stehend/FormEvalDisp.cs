@@ -48,7 +48,7 @@ namespace Stehend
 		public FormEvalDisp(ClassAppBase app, int theme) : base(app, theme)
 		{
 			InitializeComponent();
-			((TextView)lbHeader).Text = "Gesamtsumme";
+			lbHeader.Text = "Gesamtsumme";
 			iconForm.BackgroundImage = Keyboards.bmpPrinter;
 
 			btAusdruck1.ImageDefault = Keyboards.bmpPrinter;
