@@ -486,11 +486,11 @@ namespace Stehend
 
 				Globals.theApp.dsHolzdaten.Reset("ID_FILE = " + Globals.ID_File);
 
-				int iPalmen = 0;
+				int iBaumarten = 0;
 				while (!Globals.theApp.dsHolzdaten.Eof)
 				{
 					if (Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
-						sBaumart[iPalmen++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
+						sBaumart[iBaumarten++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
 					int iColumn = Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
 					int iRow = Globals.theApp.TextOffset(Globals.tcSTUFE, Globals.theApp.dsHolzdaten.Load("DMSTUFE").GetFormatedValue());
 					if (iColumn >= 0 && iRow >= 0)
@@ -512,7 +512,7 @@ namespace Stehend
 				//Output
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
 				{
-					for (int k = 0; k < iPalmen; k = k + 6)
+					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						par = rtf.addParagraph();
 						par.Alignment = RtfWriter.Align.Left;
@@ -534,7 +534,7 @@ namespace Stehend
 								par.setText("Stufe\n/BHD");
 							else
 							{
-								if ((k + j - 1) < iPalmen)
+								if ((k + j - 1) < iBaumarten)
 									par.setText(sBaumart[k + j - 1] + "\nStk    m3");
 								else
 									par.setText("\n");
@@ -558,7 +558,7 @@ namespace Stehend
 								{
 									par.setText(Globals.tcSTUFE[i] + "/" + Globals.tcBHD[i]);
 								}
-								else if (((k + j - 1) < iPalmen) && (lStk[k + j - 1, i] > 0))
+								else if (((k + j - 1) < iBaumarten) && (lStk[k + j - 1, i] > 0))
 								{
 									par.setText(string.Format("{0,4:0} {1,8:0.00}", lStk[k + j - 1, i], lKub[k + j - 1, i] / 100f));
 								}
@@ -583,7 +583,7 @@ namespace Stehend
 							{
 								par.setText("Summen");
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								par.setText(string.Format("{0,4:0} {1,7:0.00}", lStkAnzahl[k + j - 1], lKubSum[k + j - 1] / 100f));
 							}
@@ -601,7 +601,7 @@ namespace Stehend
 							{
 								par.setText("Ø");
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								par.setText(string.Format("     {0,7:0.00}", (float)lKubSum[k + j - 1] / (float)lStkAnzahl[k + j - 1] / 100f));
 							}
@@ -621,7 +621,7 @@ namespace Stehend
 				}
 				else //PDF
 				{
-					for (int k = 0; k < iPalmen; k = k + 6)
+					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						pdfpar = new iTextSharp.text.Paragraph();
 						pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
@@ -647,7 +647,7 @@ namespace Stehend
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Stufe\n/BHD", pdffont);
 							else
 							{
-								if ((k + j - 1) < iPalmen)
+								if ((k + j - 1) < iBaumarten)
 									pdfcell.Phrase = new iTextSharp.text.Phrase(sBaumart[k + j - 1] + "\nStk    m3", pdffont);
 								else
 									pdfcell.Phrase = new iTextSharp.text.Phrase("\n", pdffont);
@@ -675,7 +675,7 @@ namespace Stehend
 								{
 									pdfcell.Phrase = new iTextSharp.text.Phrase(Globals.tcSTUFE[i] + "/" + Globals.tcBHD[i], pdffont);
 								}
-								else if (((k + j - 1) < iPalmen) && (lStk[k + j - 1, i] > 0))
+								else if (((k + j - 1) < iBaumarten) && (lStk[k + j - 1, i] > 0))
 								{
 									pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0} {1,8:0.00}", lStk[k + j - 1, i], lKub[k + j - 1, i] / 100f), pdffont);
 								}
@@ -703,7 +703,7 @@ namespace Stehend
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Summen", pdffont);
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0} {1,7:0.00}", lStkAnzahl[k + j - 1], lKubSum[k + j - 1] / 100f), pdffont);
 							}
@@ -724,7 +724,7 @@ namespace Stehend
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Ø", pdffont);
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("     {0,7:0.00}", (float)lKubSum[k + j - 1] / (float)lStkAnzahl[k + j - 1] / 100f), pdffont);
 							}
@@ -1591,11 +1591,11 @@ namespace Stehend
 
 				Globals.theApp.dsHolzdaten.Reset("ID_FILE = " + Globals.ID_File);
 
-				int iPalmen = 0;
+				int iBaumarten = 0;
 				while (!Globals.theApp.dsHolzdaten.Eof)
 				{
 					if (Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue()) < 0)
-						sBaumart[iPalmen++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
+						sBaumart[iBaumarten++] = Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue();
 					int iColumn = Globals.theApp.TextOffset(sBaumart, Globals.theApp.dsHolzdaten.Load("BAUMART").GetFormatedValue());
 					int iRow = Globals.theApp.TextOffset(Globals.tcNA_KURZ, Globals.theApp.dsHolzdaten.Load("NA").GetFormatedValue());
 					if (iColumn >= 0 && iRow >= 0)
@@ -1617,7 +1617,7 @@ namespace Stehend
 				//Output
 				if (Globals.theApp.strAusdruckEinstellen == "RTF")
 				{
-					for (int k = 0; k < iPalmen; k = k + 6)
+					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						par = rtf.addParagraph();
 						par.Alignment = RtfWriter.Align.Left;
@@ -1639,7 +1639,7 @@ namespace Stehend
 								par.setText("Nutzungsart");
 							else
 							{
-								if ((k + j - 1) < iPalmen)
+								if ((k + j - 1) < iBaumarten)
 									par.setText(sBaumart[k + j - 1] + "\nStk    m3");
 								else
 									par.setText("\n");
@@ -1663,7 +1663,7 @@ namespace Stehend
 								{
 									par.setText(Globals.tcNA_LANG[i]);
 								}
-								else if (((k + j - 1) < iPalmen) && (lStk[k + j - 1, i] > 0))
+								else if (((k + j - 1) < iBaumarten) && (lStk[k + j - 1, i] > 0))
 								{
 									par.setText(string.Format("{0,4:0} {1,8:0.00}", lStk[k + j - 1, i], lKub[k + j - 1, i] / 100f));
 								}
@@ -1688,7 +1688,7 @@ namespace Stehend
 							{
 								par.setText("Summen");
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								par.setText(string.Format("{0,4:0} {1,7:0.00}", lStkAnzahl[k + j - 1], lKubSum[k + j - 1] / 100f));
 							}
@@ -1706,7 +1706,7 @@ namespace Stehend
 							{
 								par.setText("Ø");
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								par.setText(string.Format("     {0,7:0.00}", (float)lKubSum[k + j - 1] / (float)lStkAnzahl[k + j - 1] / 100f));
 							}
@@ -1727,7 +1727,7 @@ namespace Stehend
 				else //PDF
 				{
 					//Output
-					for (int k = 0; k < iPalmen; k = k + 6)
+					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						pdfpar = new iTextSharp.text.Paragraph();
 						pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
@@ -1753,7 +1753,7 @@ namespace Stehend
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Nutzungsart", pdffont);
 							else
 							{
-								if ((k + j - 1) < iPalmen)
+								if ((k + j - 1) < iBaumarten)
 									pdfcell.Phrase = new iTextSharp.text.Phrase(sBaumart[k + j - 1] + "\nStk    m3", pdffont);
 								else
 									pdfcell.Phrase = new iTextSharp.text.Phrase("\n", pdffont);
@@ -1781,7 +1781,7 @@ namespace Stehend
 								{
 									pdfcell.Phrase = new iTextSharp.text.Phrase(Globals.tcNA_LANG[i], pdffont);
 								}
-								else if (((k + j - 1) < iPalmen) && (lStk[k + j - 1, i] > 0))
+								else if (((k + j - 1) < iBaumarten) && (lStk[k + j - 1, i] > 0))
 								{
 									pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0} {1,8:0.00}", lStk[k + j - 1, i], lKub[k + j - 1, i] / 100f), pdffont);
 								}
@@ -1809,7 +1809,7 @@ namespace Stehend
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Summen", pdffont);
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("{0,4:0} {1,7:0.00}", lStkAnzahl[k + j - 1], lKubSum[k + j - 1] / 100f), pdffont);
 							}
@@ -1830,7 +1830,7 @@ namespace Stehend
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Ø", pdffont);
 							}
-							else if (((k + j - 1) < iPalmen) && (lStkAnzahl[k + j - 1] > 0))
+							else if (((k + j - 1) < iBaumarten) && (lStkAnzahl[k + j - 1] > 0))
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase(string.Format("     {0,7:0.00}", (float)lKubSum[k + j - 1] / (float)lStkAnzahl[k + j - 1] / 100f), pdffont);
 							}
