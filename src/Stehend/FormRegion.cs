@@ -358,8 +358,7 @@ namespace Stehend
 		{
 			await Focus();
 		
-			bool fltest = await SaveDs();
-				if (fltest)
+				if (await SaveDs())
 				{
 					Dataset.MoveNext();
 					ShowPrev();
@@ -386,8 +385,7 @@ namespace Stehend
 			if (!Dataset.Eof)
 			{
 				
-			Sense.DialogResult dltres = await theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?")); 
-				if (dltres == Sense.DialogResult.Yes)
+				if (await theApp.ShowMessageYesNo(Globals.GetText("Aktuellen Satz wirklich löschen?")) == Sense.DialogResult.Yes)
 				{
 					Dataset.DeleteDs();
 					
