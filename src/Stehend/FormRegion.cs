@@ -376,7 +376,7 @@ namespace Stehend
 		//*** das aktuelle Feld löschen
 		protected override async void btDel_Click(object sender, EventArgs e)//-------REC löschen--------
 		{
-		if (LastFocused != null && ((TextView)LastFocused).Text != "") 
+		if (LastFocused != null && LastFocused.Text != "") 
 		{
 			base.btDel_Click(sender, e);
 			return;
