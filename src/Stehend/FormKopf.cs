@@ -775,48 +775,48 @@ namespace Stehend
     }
     private void InitializeComponent()
     {
-      this.tbLISTE_NR = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbLISTE_NR = new Sense.TextBoxDb(this.theApp, this);
       this.lbLISTE_NR = new Sense.MyLabel(this.theApp);
       this.lbZUSATZ_A = new Sense.MyLabel(this.theApp);
-      this.tbZUSATZ_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbZUSATZ_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOR_FAKTOR_N = new Sense.MyLabel(this.theApp);
-      this.tbKOR_FAKTOR_N = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOR_FAKTOR_N = new Sense.TextBoxDb(this.theApp, this);
       this.lbDATUM_A = new Sense.MyLabel(this.theApp);
-      this.tbDATUM_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbDATUM_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbREGION_A = new Sense.MyLabel(this.theApp);
-      this.tbREGION_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbREGION_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF1_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF1_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF1_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF2_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF2_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF2_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF3_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF3_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF3_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF4_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF4_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF4_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF5_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF5_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF5_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF6_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF6_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF6_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF7_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF7_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF7_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF8_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF8_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF8_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF9_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF9_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF9_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF16_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF16_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF16_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF15_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF15_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF15_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF14_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF14_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF14_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF13_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF13_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF13_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF12_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF12_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF12_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF11_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF11_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF11_A = new Sense.TextBoxDb(this.theApp, this);
       this.lbKOPF10_A = new Sense.MyLabel(this.theApp);
-      this.tbKOPF10_A = new Sense.TextBoxDb(this.theApp, (Sense.FormDb)this);
+      this.tbKOPF10_A = new Sense.TextBoxDb(this.theApp, this);
 
       // TextBox:tbLISTE_NR
       // 
