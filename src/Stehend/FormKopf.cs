@@ -827,7 +827,7 @@ namespace Stehend
       this.tbLISTE_NR.DbField = null;
       this.tbLISTE_NR.DecimalPlaces = 0;
       this.tbLISTE_NR.FieldPreset = false;
-      this.tbLISTE_NR.FieldTest = (Sense.TestFlags)(0);
+      this.tbLISTE_NR.FieldTest = Sense.TestFlags.None;
       this.tbLISTE_NR.FixedEntry = false;
       this.tbLISTE_NR.Keyboard = null;
       this.tbLISTE_NR.Label = null;
@@ -837,7 +837,7 @@ namespace Stehend
       this.tbLISTE_NR.PointInput = true;
       this.tbLISTE_NR.Style = (Sense.MyLabelStyle)(0);
       this.tbLISTE_NR.TabIndex = 0;
-      this.tbLISTE_NR.ValidateFor = (Sense.ValidationType)(0);
+      this.tbLISTE_NR.ValidateFor = Sense.ValidationType.None;
       this.tbLISTE_NR.Visible = false;
       // 
       // lbLISTE_NR
@@ -863,7 +863,7 @@ namespace Stehend
       this.tbZUSATZ_A.DbField = null;
       this.tbZUSATZ_A.DecimalPlaces = 0;
       this.tbZUSATZ_A.FieldPreset = false;
-      this.tbZUSATZ_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbZUSATZ_A.FieldTest = Sense.TestFlags.None;
       this.tbZUSATZ_A.FixedEntry = false;
       this.tbZUSATZ_A.Keyboard = null;
       this.tbZUSATZ_A.Label = null;
@@ -873,7 +873,7 @@ namespace Stehend
       this.tbZUSATZ_A.PointInput = true;
       this.tbZUSATZ_A.Style = (Sense.MyLabelStyle)(0);
       this.tbZUSATZ_A.TabIndex = 2;
-      this.tbZUSATZ_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbZUSATZ_A.ValidateFor = Sense.ValidationType.None;
       this.tbZUSATZ_A.Visible = false;
       // 
       // lbKOR_FAKTOR_N
@@ -892,7 +892,7 @@ namespace Stehend
       this.tbKOR_FAKTOR_N.DbField = null;
       this.tbKOR_FAKTOR_N.DecimalPlaces = 0;
       this.tbKOR_FAKTOR_N.FieldPreset = false;
-      this.tbKOR_FAKTOR_N.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOR_FAKTOR_N.FieldTest = Sense.TestFlags.None;
       this.tbKOR_FAKTOR_N.FixedEntry = false;
       this.tbKOR_FAKTOR_N.Keyboard = null;
       this.tbKOR_FAKTOR_N.Label = null;
@@ -902,7 +902,7 @@ namespace Stehend
       this.tbKOR_FAKTOR_N.PointInput = true;
       this.tbKOR_FAKTOR_N.Style = (Sense.MyLabelStyle)(0);
       this.tbKOR_FAKTOR_N.TabIndex = 4;
-      this.tbKOR_FAKTOR_N.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOR_FAKTOR_N.ValidateFor = Sense.ValidationType.None;
       this.tbKOR_FAKTOR_N.Visible = false;
       // 
       // lbDATUM_A
@@ -921,7 +921,7 @@ namespace Stehend
       this.tbDATUM_A.DbField = null;
       this.tbDATUM_A.DecimalPlaces = 0;
       this.tbDATUM_A.FieldPreset = false;
-      this.tbDATUM_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbDATUM_A.FieldTest = Sense.TestFlags.None;
       this.tbDATUM_A.FixedEntry = false;
       this.tbDATUM_A.Keyboard = null;
       this.tbDATUM_A.Label = null;
@@ -931,7 +931,7 @@ namespace Stehend
       this.tbDATUM_A.PointInput = true;
       this.tbDATUM_A.Style = (Sense.MyLabelStyle)(0);
       this.tbDATUM_A.TabIndex = 6;
-      this.tbDATUM_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbDATUM_A.ValidateFor = Sense.ValidationType.None;
       this.tbDATUM_A.Visible = false;
       // 
       // lbREGION_A
@@ -950,7 +950,7 @@ namespace Stehend
       this.tbREGION_A.DbField = null;
       this.tbREGION_A.DecimalPlaces = 0;
       this.tbREGION_A.FieldPreset = false;
-      this.tbREGION_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbREGION_A.FieldTest = Sense.TestFlags.None;
       this.tbREGION_A.FixedEntry = false;
       this.tbREGION_A.Keyboard = null;
       this.tbREGION_A.Label = null;
@@ -960,7 +960,7 @@ namespace Stehend
       this.tbREGION_A.PointInput = true;
       this.tbREGION_A.Style = (Sense.MyLabelStyle)(0);
       this.tbREGION_A.TabIndex = 10;
-      this.tbREGION_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbREGION_A.ValidateFor = Sense.ValidationType.None;
       this.tbREGION_A.Visible = false;
       // 
       // lbKOPF1_A
@@ -979,7 +979,7 @@ namespace Stehend
       this.tbKOPF1_A.DbField = null;
       this.tbKOPF1_A.DecimalPlaces = 0;
       this.tbKOPF1_A.FieldPreset = false;
-      this.tbKOPF1_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF1_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF1_A.FixedEntry = false;
       this.tbKOPF1_A.Keyboard = null;
       this.tbKOPF1_A.Label = null;
@@ -989,7 +989,7 @@ namespace Stehend
       this.tbKOPF1_A.PointInput = true;
       this.tbKOPF1_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF1_A.TabIndex = 141;
-      this.tbKOPF1_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF1_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF1_A.Visible = false;
       // 
       // lbKOPF2_A
@@ -1008,7 +1008,7 @@ namespace Stehend
       this.tbKOPF2_A.DbField = null;
       this.tbKOPF2_A.DecimalPlaces = 0;
       this.tbKOPF2_A.FieldPreset = false;
-      this.tbKOPF2_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF2_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF2_A.FixedEntry = false;
       this.tbKOPF2_A.Keyboard = null;
       this.tbKOPF2_A.Label = null;
@@ -1018,7 +1018,7 @@ namespace Stehend
       this.tbKOPF2_A.PointInput = true;
       this.tbKOPF2_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF2_A.TabIndex = 143;
-      this.tbKOPF2_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF2_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF2_A.Visible = false;
       // 
       // lbKOPF3_A
@@ -1037,7 +1037,7 @@ namespace Stehend
       this.tbKOPF3_A.DbField = null;
       this.tbKOPF3_A.DecimalPlaces = 0;
       this.tbKOPF3_A.FieldPreset = false;
-      this.tbKOPF3_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF3_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF3_A.FixedEntry = false;
       this.tbKOPF3_A.Keyboard = null;
       this.tbKOPF3_A.Label = null;
@@ -1047,7 +1047,7 @@ namespace Stehend
       this.tbKOPF3_A.PointInput = true;
       this.tbKOPF3_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF3_A.TabIndex = 145;
-      this.tbKOPF3_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF3_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF3_A.Visible = false;
       // 
       // lbKOPF4_A
@@ -1066,7 +1066,7 @@ namespace Stehend
       this.tbKOPF4_A.DbField = null;
       this.tbKOPF4_A.DecimalPlaces = 0;
       this.tbKOPF4_A.FieldPreset = false;
-      this.tbKOPF4_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF4_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF4_A.FixedEntry = false;
       this.tbKOPF4_A.Keyboard = null;
       this.tbKOPF4_A.Label = null;
@@ -1076,7 +1076,7 @@ namespace Stehend
       this.tbKOPF4_A.PointInput = true;
       this.tbKOPF4_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF4_A.TabIndex = 147;
-      this.tbKOPF4_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF4_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF4_A.Visible = false;
       // 
       // lbKOPF5_A
@@ -1095,7 +1095,7 @@ namespace Stehend
       this.tbKOPF5_A.DbField = null;
       this.tbKOPF5_A.DecimalPlaces = 0;
       this.tbKOPF5_A.FieldPreset = false;
-      this.tbKOPF5_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF5_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF5_A.FixedEntry = false;
       this.tbKOPF5_A.Keyboard = null;
       this.tbKOPF5_A.Label = null;
@@ -1105,7 +1105,7 @@ namespace Stehend
       this.tbKOPF5_A.PointInput = true;
       this.tbKOPF5_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF5_A.TabIndex = 149;
-      this.tbKOPF5_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF5_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF5_A.Visible = false;
       // 
       // lbKOPF6_A
@@ -1124,7 +1124,7 @@ namespace Stehend
       this.tbKOPF6_A.DbField = null;
       this.tbKOPF6_A.DecimalPlaces = 0;
       this.tbKOPF6_A.FieldPreset = false;
-      this.tbKOPF6_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF6_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF6_A.FixedEntry = false;
       this.tbKOPF6_A.Keyboard = null;
       this.tbKOPF6_A.Label = null;
@@ -1134,7 +1134,7 @@ namespace Stehend
       this.tbKOPF6_A.PointInput = true;
       this.tbKOPF6_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF6_A.TabIndex = 151;
-      this.tbKOPF6_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF6_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF6_A.Visible = false;
       // 
       // lbKOPF7_A
@@ -1153,7 +1153,7 @@ namespace Stehend
       this.tbKOPF7_A.DbField = null;
       this.tbKOPF7_A.DecimalPlaces = 0;
       this.tbKOPF7_A.FieldPreset = false;
-      this.tbKOPF7_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF7_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF7_A.FixedEntry = false;
       this.tbKOPF7_A.Keyboard = null;
       this.tbKOPF7_A.Label = null;
@@ -1163,7 +1163,7 @@ namespace Stehend
       this.tbKOPF7_A.PointInput = true;
       this.tbKOPF7_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF7_A.TabIndex = 153;
-      this.tbKOPF7_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF7_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF7_A.Visible = false;
       // 
       // lbKOPF8_A
@@ -1182,7 +1182,7 @@ namespace Stehend
       this.tbKOPF8_A.DbField = null;
       this.tbKOPF8_A.DecimalPlaces = 0;
       this.tbKOPF8_A.FieldPreset = false;
-      this.tbKOPF8_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF8_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF8_A.FixedEntry = false;
       this.tbKOPF8_A.Keyboard = null;
       this.tbKOPF8_A.Label = null;
@@ -1192,7 +1192,7 @@ namespace Stehend
       this.tbKOPF8_A.PointInput = true;
       this.tbKOPF8_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF8_A.TabIndex = 155;
-      this.tbKOPF8_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF8_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF8_A.Visible = false;
       // 
       // lbKOPF9_A
@@ -1211,7 +1211,7 @@ namespace Stehend
       this.tbKOPF9_A.DbField = null;
       this.tbKOPF9_A.DecimalPlaces = 0;
       this.tbKOPF9_A.FieldPreset = false;
-      this.tbKOPF9_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF9_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF9_A.FixedEntry = false;
       this.tbKOPF9_A.Keyboard = null;
       this.tbKOPF9_A.Label = null;
@@ -1221,7 +1221,7 @@ namespace Stehend
       this.tbKOPF9_A.PointInput = true;
       this.tbKOPF9_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF9_A.TabIndex = 157;
-      this.tbKOPF9_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF9_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF9_A.Visible = false;
       // 
       // lbKOPF16_A
@@ -1240,7 +1240,7 @@ namespace Stehend
       this.tbKOPF16_A.DbField = null;
       this.tbKOPF16_A.DecimalPlaces = 0;
       this.tbKOPF16_A.FieldPreset = false;
-      this.tbKOPF16_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF16_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF16_A.FixedEntry = false;
       this.tbKOPF16_A.Keyboard = null;
       this.tbKOPF16_A.Label = null;
@@ -1250,7 +1250,7 @@ namespace Stehend
       this.tbKOPF16_A.PointInput = true;
       this.tbKOPF16_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF16_A.TabIndex = 171;
-      this.tbKOPF16_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF16_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF16_A.Visible = false;
       // 
       // lbKOPF15_A
@@ -1269,7 +1269,7 @@ namespace Stehend
       this.tbKOPF15_A.DbField = null;
       this.tbKOPF15_A.DecimalPlaces = 0;
       this.tbKOPF15_A.FieldPreset = false;
-      this.tbKOPF15_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF15_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF15_A.FixedEntry = false;
       this.tbKOPF15_A.Keyboard = null;
       this.tbKOPF15_A.Label = null;
@@ -1279,7 +1279,7 @@ namespace Stehend
       this.tbKOPF15_A.PointInput = true;
       this.tbKOPF15_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF15_A.TabIndex = 169;
-      this.tbKOPF15_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF15_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF15_A.Visible = false;
       // 
       // lbKOPF14_A
@@ -1298,7 +1298,7 @@ namespace Stehend
       this.tbKOPF14_A.DbField = null;
       this.tbKOPF14_A.DecimalPlaces = 0;
       this.tbKOPF14_A.FieldPreset = false;
-      this.tbKOPF14_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF14_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF14_A.FixedEntry = false;
       this.tbKOPF14_A.Keyboard = null;
       this.tbKOPF14_A.Label = null;
@@ -1308,7 +1308,7 @@ namespace Stehend
       this.tbKOPF14_A.PointInput = true;
       this.tbKOPF14_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF14_A.TabIndex = 167;
-      this.tbKOPF14_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF14_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF14_A.Visible = false;
       // 
       // lbKOPF13_A
@@ -1327,7 +1327,7 @@ namespace Stehend
       this.tbKOPF13_A.DbField = null;
       this.tbKOPF13_A.DecimalPlaces = 0;
       this.tbKOPF13_A.FieldPreset = false;
-      this.tbKOPF13_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF13_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF13_A.FixedEntry = false;
       this.tbKOPF13_A.Keyboard = null;
       this.tbKOPF13_A.Label = null;
@@ -1337,7 +1337,7 @@ namespace Stehend
       this.tbKOPF13_A.PointInput = true;
       this.tbKOPF13_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF13_A.TabIndex = 165;
-      this.tbKOPF13_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF13_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF13_A.Visible = false;
       // 
       // lbKOPF12_A
@@ -1356,7 +1356,7 @@ namespace Stehend
       this.tbKOPF12_A.DbField = null;
       this.tbKOPF12_A.DecimalPlaces = 0;
       this.tbKOPF12_A.FieldPreset = false;
-      this.tbKOPF12_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF12_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF12_A.FixedEntry = false;
       this.tbKOPF12_A.Keyboard = null;
       this.tbKOPF12_A.Label = null;
@@ -1366,7 +1366,7 @@ namespace Stehend
       this.tbKOPF12_A.PointInput = true;
       this.tbKOPF12_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF12_A.TabIndex = 163;
-      this.tbKOPF12_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF12_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF12_A.Visible = false;
       // 
       // lbKOPF11_A
@@ -1385,7 +1385,7 @@ namespace Stehend
       this.tbKOPF11_A.DbField = null;
       this.tbKOPF11_A.DecimalPlaces = 0;
       this.tbKOPF11_A.FieldPreset = false;
-      this.tbKOPF11_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF11_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF11_A.FixedEntry = false;
       this.tbKOPF11_A.Keyboard = null;
       this.tbKOPF11_A.Label = null;
@@ -1395,7 +1395,7 @@ namespace Stehend
       this.tbKOPF11_A.PointInput = true;
       this.tbKOPF11_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF11_A.TabIndex = 161;
-      this.tbKOPF11_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF11_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF11_A.Visible = false;
       // 
       // lbKOPF10_A
@@ -1414,7 +1414,7 @@ namespace Stehend
       this.tbKOPF10_A.DbField = null;
       this.tbKOPF10_A.DecimalPlaces = 0;
       this.tbKOPF10_A.FieldPreset = false;
-      this.tbKOPF10_A.FieldTest = (Sense.TestFlags)(0);
+      this.tbKOPF10_A.FieldTest = Sense.TestFlags.None;
       this.tbKOPF10_A.FixedEntry = false;
       this.tbKOPF10_A.Keyboard = null;
       this.tbKOPF10_A.Label = null;
@@ -1424,7 +1424,7 @@ namespace Stehend
       this.tbKOPF10_A.PointInput = true;
       this.tbKOPF10_A.Style = (Sense.MyLabelStyle)(0);
       this.tbKOPF10_A.TabIndex = 159;
-      this.tbKOPF10_A.ValidateFor = (Sense.ValidationType)(0);
+      this.tbKOPF10_A.ValidateFor = Sense.ValidationType.None;
       this.tbKOPF10_A.Visible = false;
       // 
       // FormKopf
