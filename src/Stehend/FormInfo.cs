@@ -25,8 +25,8 @@ namespace Stehend
 		{
 			InitializeComponent ();
 			this.iconForm.BackgroundImage = Keyboards.bmpOpen;
-			((TextView)lbHeader).Text = "Listeninfo";
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
+			lbHeader.Text = "Listeninfo";
+			if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
 				this.gridGesamtsumme.Bounds = new Rectangle(10, 45, 1004, 452);
 			}
@@ -41,15 +41,15 @@ namespace Stehend
 			SetKeyboard(Keyboards.keyb_empty);
 			gridGesamtsumme.Clear();
 			float fs = 15;
-			if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
+			if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
-				gridGesamtsumme.SelectionTabs = new int[] { (int)(250 * (((ClassAppBase)Globals.theApp).fFactorX)) };
+				gridGesamtsumme.SelectionTabs = new int[] { (int)(250 * Globals.theApp.fFactorX) };
 			}
 			for (int i = 1; i <= 16; i++)
 			{
-				gridGesamtsumme.SelectionFont = new Font(((ClassAppBase)Globals.theApp).FontFixed, fs * (((ClassAppBase)Globals.theApp).fFactorFont), ((ClassAppBase)Globals.theApp).GetFontStyle("Bold"));
+				gridGesamtsumme.SelectionFont = new Font(Globals.theApp.FontFixed, fs * Globals.theApp.fFactorFont, Globals.theApp.GetFontStyle("Bold"));
 				gridGesamtsumme.SelectedText = Globals.theApp.ReadKonfigString("H_KOPF" + i.ToString());
-				if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
+				if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
 				{
 					gridGesamtsumme.SelectedText = "\t";
 				}
@@ -57,7 +57,7 @@ namespace Stehend
 				{
 					gridGesamtsumme.SelectedText = "\r\n";
 				}
-				gridGesamtsumme.SelectionFont = new Font(((ClassAppBase)Globals.theApp).FontFixed, fs * (((ClassAppBase)Globals.theApp).fFactorFont) , ((ClassAppBase)Globals.theApp).GetFontStyle("Regular"));
+				gridGesamtsumme.SelectionFont = new Font(Globals.theApp.FontFixed, fs * Globals.theApp.fFactorFont , Globals.theApp.GetFontStyle("Regular"));
 				gridGesamtsumme.SelectedText = Globals.theApp.dsKopfdaten.Load("KOPF" + i.ToString() + "_A").GetNoSpacesValue();
 				gridGesamtsumme.SelectedText = "\r\n";
 			}
@@ -65,12 +65,12 @@ namespace Stehend
 
 		public async override void btClose_Click(object sender, EventArgs e)
 		{
-			await((ClassAppBase)Globals.theApp).SwitchToForm(Globals.theApp.formSelFile);
+			await Globals.theApp.SwitchToForm(Globals.theApp.formSelFile);
 		}
 
 		public async override void btEnter_Click(object sender, EventArgs e)
 		{
-			await ((ClassAppBase)Globals.theApp).SwitchToForm(Globals.theApp.formSelFile);
+			await Globals.theApp.SwitchToForm(Globals.theApp.formSelFile);
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -87,7 +87,7 @@ namespace Stehend
 		private void InitializeComponent()
 		{
 			this.gridGesamtsumme = new MyRichTextBox(this.theApp);
-			((TextView)this.gridGesamtsumme).Text = "";
+			this.gridGesamtsumme.Text = "";
 			this.AddView(this.gridGesamtsumme);
 			this.Name = "FormInfo";
 		}
