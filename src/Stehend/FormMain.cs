@@ -63,8 +63,7 @@ namespace Stehend
 		//==========================================================================
 		public override async void btClose_Click(object sender, EventArgs e)
 		{
-			Sense.DialogResult dltres = await theApp.ShowMessageYesNo(Globals.GetText("Programm beenden?")); 
-			if (dltres == Sense.DialogResult.Yes)
+			if (await theApp.ShowMessageYesNo(Globals.GetText("Programm beenden?")) == Sense.DialogResult.Yes)
 			{
 				await theApp.SwitchToForm(null);
 			}
