@@ -251,10 +251,8 @@ namespace Stehend
 
         private async void btBackup_Click(object sender, EventArgs e)
         {
-            Sense.DialogResult dialogResult = await theApp.ShowMessageYesNo2(Globals.GetText("Manuelle Datensicherung durchführen?"),
-                                            Globals.GetText("OK"), Globals.GetText("Abbruch"));
-
-            if (dialogResult == Sense.DialogResult.Yes)
+            if (await theApp.ShowMessageYesNo2(Globals.GetText("Manuelle Datensicherung durchführen?"),
+                                            Globals.GetText("OK"), Globals.GetText("Abbruch")) == Sense.DialogResult.Yes)
             {
                 
                 await Globals.theApp.Sichern(false, 0);
@@ -265,10 +263,8 @@ namespace Stehend
 
         private async void btDeleteDb_Click(object sender, EventArgs e)
         {
-            Sense.DialogResult dialogResult = await theApp.ShowMessageYesNo2(Globals.GetText("Achtung, hiermit werden alle Holzdaten gelöscht!"),
-                                            Globals.GetText("OK"), Globals.GetText("Abbruch"));
-
-            if (dialogResult == Sense.DialogResult.Yes)
+            if (await theApp.ShowMessageYesNo2(Globals.GetText("Achtung, hiermit werden alle Holzdaten gelöscht!"),
+                                            Globals.GetText("OK"), Globals.GetText("Abbruch")) == Sense.DialogResult.Yes)
             {
                   await Globals.theApp.Sichern(true, 2);
                   Globals.theApp.dsKopfdaten.DeleteTable();
@@ -419,8 +415,7 @@ namespace Stehend
 
         private async void btKonfig_Click(object sender, EventArgs e)
         {
-            Sense.DialogResult result = await theApp.ShowMessageYesNo(Globals.GetText("Wollen Sie die neue Konfiguration laden?"));
-            if (result == Sense.DialogResult.Yes)
+            if (await theApp.ShowMessageYesNo(Globals.GetText("Wollen Sie die neue Konfiguration laden?")) == Sense.DialogResult.Yes)
             {
                 Globals.theApp.formSelFile.timer2.Enabled = true;
 
