@@ -25,8 +25,8 @@ namespace Stehend
             btNo.Text = Globals.GetText("Abbruch");
 
 
-            ((View)btNo).SetPadding(0, 0, 0, 0);
-            ((View)btYes).SetPadding(0, 0, 0, 0);
+            btNo.SetPadding(0, 0, 0, 0);
+            btYes.SetPadding(0, 0, 0, 0);
 
             btYes.SetTextSize(ComplexUnitType.Px, 21 * theApp.fFactorFont);
             btNo.SetTextSize(ComplexUnitType.Px, 21 * theApp.fFactorFont);
@@ -67,32 +67,32 @@ namespace Stehend
             myGrid1.SelectionBackColor = ClassAppBase.GetColor("#51964d");
             myGrid1.SelectionForeColor = ClassAppBase.GetColor("White");
 
-            myGrid1.ColumnHeaderHeight = (int)((((ClassAppBase)Globals.theApp).iDefaultHeight * 50.0 / 1000.0));
-            myGrid1.ColumnHeaderHeight = (int)((myGrid1.ColumnHeaderHeight * ((ClassAppBase)Globals.theApp).fFactorY));
+            myGrid1.ColumnHeaderHeight = (int)((Globals.theApp.iDefaultHeight * 50.0 / 1000.0));
+            myGrid1.ColumnHeaderHeight = (int)((myGrid1.ColumnHeaderHeight * Globals.theApp.fFactorY));
 
-            float fSize = (float)(16 * ((ClassAppBase)Globals.theApp).fFactorFont);
-            myGrid1.HeaderStyle.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, fSize, TypefaceStyle.Bold);
+            float fSize = 16 * Globals.theApp.fFactorFont;
+            myGrid1.HeaderStyle.Font = new Font(Globals.theApp.FontGeneral, fSize, TypefaceStyle.Bold);
             myGrid1.HeaderStyle.ForeColor = ClassAppBase.GetColor("White");
 
             myGrid1.HeaderStyle.BackColor = ClassAppBase.GetColor("Black");
             myGrid1.HeaderGridLineColor = ClassAppBase.GetColor("White");
 
 
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Landscape)
+            if (Globals.theApp.orientation == ClassAppBase.Orientation.Landscape)
             {
-                ((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 50.0 / 1000.0);
+                Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 50.0 / 1000.0);
             }
             else
             {
-                ((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * 55.0 / 1000.0);
+                Globals.theApp.GridRowHeight = (int)(Globals.theApp.iDefaultHeight * 55.0 / 1000.0);
             }
 
-            ((ClassAppBase)Globals.theApp).GridRowHeight = (int)(((ClassAppBase)Globals.theApp).GridRowHeight * ((ClassAppBase)Globals.theApp).fFactorY);
+            Globals.theApp.GridRowHeight = (int)(Globals.theApp.GridRowHeight * Globals.theApp.fFactorY);
 
-            myGrid1.RowHeight = ((ClassAppBase)Globals.theApp).GridRowHeight;
+            myGrid1.RowHeight = Globals.theApp.GridRowHeight;
 
-            fSize = (float)(14 * ((ClassAppBase)Globals.theApp).fFactorFont);
-            myGrid1.Font = new Font(((ClassAppBase)Globals.theApp).FontGeneral, fSize, TypefaceStyle.Bold);
+            fSize = 14 * Globals.theApp.fFactorFont;
+            myGrid1.Font = new Font(Globals.theApp.FontGeneral, fSize, TypefaceStyle.Bold);
             myGrid1.ForeColor = ClassAppBase.GetColor("Black");
             myGrid1.AlternatingForeColor = ClassAppBase.GetColor("Black");
             myGrid1.BackColor = ClassAppBase.GetColor("White");
@@ -156,7 +156,7 @@ namespace Stehend
                 }
                 catch (Exception ex)
                 {
-                    await ((ClassAppBase)Globals.theApp).ShowMessageOk( ex.Message);
+                    await Globals.theApp.ShowMessageOk( ex.Message);
                     return;
                 }
 
