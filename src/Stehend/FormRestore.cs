@@ -106,8 +106,7 @@ namespace Stehend
             column1.GridLine = true;
             column2.GridLine = true;
 
-            string path = Globals.backuppath;
-            DirectoryInfo d = new DirectoryInfo(path);
+            DirectoryInfo d = new DirectoryInfo(Globals.backuppath);
             foreach (FileInfo f in d.GetFiles("????_*.db3"))
             {
 
@@ -162,8 +161,7 @@ namespace Stehend
 
                 Globals.theApp.dsKonfig.Reset(null);
                 Globals.theApp.dsKopfdaten.Reset(null);
-                bool bOutOfDate = await Globals.theApp.CheckDb();
-                if (!bOutOfDate)
+                if (!await Globals.theApp.CheckDb())
                 {
                     Globals.theApp.CloseConnection();
                     File.Delete(Globals.theApp.dbfile + Globals.dbext);
