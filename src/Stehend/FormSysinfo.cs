@@ -29,9 +29,7 @@ namespace Stehend
 
 			this.btAktivieren.ImageDefault = Keyboards.bmpKey;
 
-			Color clrPicButton = Globals.theApp.GetButtonBackground ("Lizensierung");
-
-			this.btAktivieren.ImageBackground = clrPicButton;
+			this.btAktivieren.ImageBackground = Globals.theApp.GetButtonBackground ("Lizensierung");
 
 			int iDiffInch = 50;
 
@@ -166,8 +164,7 @@ namespace Stehend
 				if (yPosition > this.panelTop.Bottom && yPosition < accessHeight && xPosition < accessWidth) {
 					e.Handled = true;
 
-					DialogResult result = await Globals.theApp.ShowMessage3Buttons ("Texteditor", "Ini", "Stammd.", "Abbruch", 3);
-					switch (result) {
+					switch (await Globals.theApp.ShowMessage3Buttons ("Texteditor", "Ini", "Stammd.", "Abbruch", 3)) {
 					case DialogResult.Yes:
 
 						Intent editorIntent = new Intent (this.theApp, typeof(EditorActivity));
