@@ -54,11 +54,11 @@ namespace Stehend
 			// 
 			// FormSysinfo
 			// 
-			this.AddView((Android.Views.View)this.lbSerial);
-			this.AddView((Android.Views.View)this.lbHardware);
-			this.AddView((Android.Views.View)this.lbSoftware);
-			this.AddView((Android.Views.View)this.lbLizenz);
-			this.AddView((Android.Views.View)this.btAktivieren);
+			this.AddView(this.lbSerial);
+			this.AddView(this.lbHardware);
+			this.AddView(this.lbSoftware);
+			this.AddView(this.lbLizenz);
+			this.AddView(this.btAktivieren);
 			this.Name = "FormSysinfo";
 		}    }
 }
