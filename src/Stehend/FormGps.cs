@@ -15,7 +15,7 @@ namespace Stehend
         Android.Locations.Location mLastLocation;
         public System.Timers.Timer timerGps;
         bool bClosing;
-        public int iSatellites;
+        public int iAccuracy;
         public long lElapsed;
         Sense.FormBase theform;
 
@@ -119,14 +119,14 @@ namespace Stehend
             Minuten = (Int32)((location.Longitude - Grad) * 60);
             Sekunden = (location.Longitude - Grad - Minuten / 60.0) * 3600;
             Globals.theApp.strLong = string.Format(CultureInfo.InvariantCulture, "{0,2:00} {1,2:00} {2,5:00.00}", Grad, Minuten, Sekunden);
-            iSatellites = (int)location.Accuracy;
+            iAccuracy = (int)location.Accuracy;
             theApp.RunOnUiThread(() =>
             {
                 lbText.Text = theApp.GetKonfigString("Allgemein", "N:") + " " + Globals.theApp.strLat
                 + "\n" + theApp.GetKonfigString("Allgemein", "O:") + " " + Globals.theApp.strLong + "\n";
-                if (iSatellites > 0)
+                if (iAccuracy > 0)
                 {
-                    lbText.Text = lbText.Text + theApp.GetKonfigString("Allgemein", "Genauigkeit:") + " " + iSatellites.ToString() + "m";
+                    lbText.Text = lbText.Text + theApp.GetKonfigString("Allgemein", "Genauigkeit:") + " " + iAccuracy.ToString() + "m";
                 }
                 btYes.Text = theApp.GetKonfigString("Allgemein", "OK"); ;
             }
@@ -148,7 +148,7 @@ namespace Stehend
                 }
                 else if (elapsed > 3)
                 {
-                    iSatellites = 0;
+                    iAccuracy = 0;
                     if (lbText.Text != "\n" + theApp.GetKonfigString("Allgemein", "Empfange GPS-Daten, aber noch keine Position fixiert. Bitte warten..."))
                         theApp.RunOnUiThread(() =>
                             {
