@@ -105,7 +105,7 @@ namespace Stehend
 
         public void PositionReceived(Android.Locations.Location location)
         {
-            lElapsed = DateTime.Now.Ticks / 10000000;
+            lElapsed = DateTime.Now.Ticks / TimeSpan.TicksPerSecond;
 
             isGPSFix = true;
             Int32 Grad;
@@ -137,7 +137,7 @@ namespace Stehend
         {
             if (!isGPSFix)
             {
-                long elapsed = DateTime.Now.Ticks / 10000000 - lElapsed;
+                long elapsed = DateTime.Now.Ticks / TimeSpan.TicksPerSecond - lElapsed;
                 if (elapsed > 13)
                 {
                     theApp.RunOnUiThread(() =>
