@@ -366,40 +366,40 @@ namespace Stehend
 				{
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 14, iTextSharp.text.Font.BOLD);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(Globals.theApp.ReadKonfigString("FIRMENKOPF1_A"), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 				if (Globals.theApp.ReadKonfigString("FIRMENKOPF2_A") != "")
 				{
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 12, iTextSharp.text.Font.BOLD);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(Globals.theApp.ReadKonfigString("FIRMENKOPF2_A"), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 				if (Globals.theApp.ReadKonfigString("FIRMENKOPF3_A") != "")
 				{
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(Globals.theApp.ReadKonfigString("FIRMENKOPF3_A"), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 				if (Globals.theApp.ReadKonfigString("FIRMENKOPF4_A") != "")
 				{
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(Globals.theApp.ReadKonfigString("FIRMENKOPF4_A"), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 				if (Globals.theApp.ReadKonfigString("FIRMENKOPF5_A") != "")
 				{
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(Globals.theApp.ReadKonfigString("FIRMENKOPF5_A"), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 
 				pdfpar = new iTextSharp.text.Paragraph();
-				pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+				pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 				pdfpar.SpacingBefore = 30;
 				pdfdoc.Add(pdfpar);
 
@@ -408,7 +408,7 @@ namespace Stehend
 					if (i == 5)
 					{
 						pdfpar = new iTextSharp.text.Paragraph();
-						pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 						pdfpar.SpacingBefore = 15;
 						pdfdoc.Add(pdfpar);
 					}
@@ -417,13 +417,13 @@ namespace Stehend
 						float[] widths = new float[] { 100f, fPaperWidth - 100f };
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 
 						pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 						pdfcell = new iTextSharp.text.pdf.PdfPCell();
 						pdfcell.Border = 0;
-						pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
-						pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+						pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
+						pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 						if (i == 0)
 						{
 							pdfcell.Phrase = new iTextSharp.text.Phrase(sPrintKopf[i], pdffont);
@@ -437,8 +437,8 @@ namespace Stehend
 						pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 						pdfcell = new iTextSharp.text.pdf.PdfPCell();
 						pdfcell.Border = 0;
-						pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
-						pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+						pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
+						pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 						pdfcell.Phrase = new iTextSharp.text.Phrase(Globals.theApp.dsKopfdaten.Load(sKopf[i]).GetNoSpacesValue(), pdffont);
 						pdftable.AddCell(pdfcell);
 
@@ -624,14 +624,14 @@ namespace Stehend
 					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						pdfpar = new iTextSharp.text.Paragraph();
-						pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 						pdfpar.SpacingBefore = 15;
 						pdfdoc.Add(pdfpar);
 
 						float[] widths = new float[] { fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7 };
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 
 						temp = 0;
 						for (int j = 0; j < 7; j++)
@@ -640,8 +640,8 @@ namespace Stehend
 							pdffont.Color = pdfwhite;
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							pdfcell.BackgroundColor = pdfblack;
 							if (j == 0)
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Stufe\n/BHD", pdffont);
@@ -659,7 +659,7 @@ namespace Stehend
 						bGray = false;
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 						for (int i = 0; i < Globals.iStufenanzahl; i++)
 						{
 							for (int j = 0; j < 7; j++)
@@ -667,8 +667,8 @@ namespace Stehend
 								pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 								pdfcell = new iTextSharp.text.pdf.PdfPCell();
 								pdfcell.Border = 0;
-								pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-								pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+								pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+								pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 								if (bGray)
 									pdfcell.BackgroundColor = pdfgrayline;
 								if (j == 0)
@@ -691,14 +691,14 @@ namespace Stehend
 
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 						for (int j = 0; j < 7; j++)
 						{
 							pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							if (j == 0)
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Summen", pdffont);
@@ -718,8 +718,8 @@ namespace Stehend
 							pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							if (j == 0)
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Ø", pdffont);
@@ -738,13 +738,13 @@ namespace Stehend
 					}
 
 					pdfpar = new iTextSharp.text.Paragraph();
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfpar.SpacingBefore = 15;
 					pdfdoc.Add(pdfpar);
 
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(string.Format("Gesamtsumme:     {0,4:0} Stk  {1,8:0.00} m3", lStkAnzahlGes, lKubSumGes / 100f), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 
@@ -1156,14 +1156,14 @@ namespace Stehend
 				else //PDF
 				{
 					pdfpar = new iTextSharp.text.Paragraph();
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfpar.SpacingBefore = 15;
 					pdfdoc.Add(pdfpar);
 
 					float[] widths = new float[] { fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10, fPaperWidth / 10 };
 					pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 					pdftable.WidthPercentage = 100;
-					pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 
 					temp = 0;
 					for (int j = 0; j < 10; j++)
@@ -1172,8 +1172,8 @@ namespace Stehend
 						pdffont.Color = pdfwhite;
 						pdfcell = new iTextSharp.text.pdf.PdfPCell();
 						pdfcell.Border = 0;
-						pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-						pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+						pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+						pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 						pdfcell.BackgroundColor = pdfblack;
 						switch (j)
 						{
@@ -1244,8 +1244,8 @@ namespace Stehend
 									pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 									pdfcell = new iTextSharp.text.pdf.PdfPCell();
 									pdfcell.Border = 0;
-									pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-									pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+									pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+									pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 									switch (j)
 									{
 										case 0:
@@ -1335,8 +1335,8 @@ namespace Stehend
 								pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 								pdfcell = new iTextSharp.text.pdf.PdfPCell();
 								pdfcell.Border = 0;
-								pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-								pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+								pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+								pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 								double dTemp = 0;
 								switch (j)
 								{
@@ -1418,21 +1418,21 @@ namespace Stehend
 
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase("Gesamtsummen:", pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfpar.SpacingAfter = 2;
 					pdfdoc.Add(pdfpar);
 
 					pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 					pdftable.WidthPercentage = 100;
-					pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 					for (int j = 0; j < 10; j++)
 					{
 						pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 						pdffont.Color = pdfwhite;
 						pdfcell = new iTextSharp.text.pdf.PdfPCell();
 						pdfcell.Border = 0;
-						pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-						pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+						pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+						pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 						pdfcell.BackgroundColor = pdfblack;
 						switch (j)
 						{
@@ -1460,8 +1460,8 @@ namespace Stehend
 						pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 						pdfcell = new iTextSharp.text.pdf.PdfPCell();
 						pdfcell.Border = 0;
-						pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-						pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+						pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+						pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 						switch (j)
 						{
 							case 0:
@@ -1730,14 +1730,14 @@ namespace Stehend
 					for (int k = 0; k < iBaumarten; k = k + 6)
 					{
 						pdfpar = new iTextSharp.text.Paragraph();
-						pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 						pdfpar.SpacingBefore = 15;
 						pdfdoc.Add(pdfpar);
 
 						float[] widths = new float[] { fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7, fPaperWidth / 7 };
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 
 						temp = 0;
 						for (int j = 0; j < 7; j++)
@@ -1746,8 +1746,8 @@ namespace Stehend
 							pdffont.Color = pdfwhite;
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							pdfcell.BackgroundColor = pdfblack;
 							if (j == 0)
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Nutzungsart", pdffont);
@@ -1765,7 +1765,7 @@ namespace Stehend
 						bGray = false;
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 						for (int i = 0; i < Globals.tcNA_LANG.Length; i++)
 						{
 							for (int j = 0; j < 7; j++)
@@ -1773,8 +1773,8 @@ namespace Stehend
 								pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.NORMAL);
 								pdfcell = new iTextSharp.text.pdf.PdfPCell();
 								pdfcell.Border = 0;
-								pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-								pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+								pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+								pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 								if (bGray)
 									pdfcell.BackgroundColor = pdfgrayline;
 								if (j == 0)
@@ -1797,14 +1797,14 @@ namespace Stehend
 
 						pdftable = new iTextSharp.text.pdf.PdfPTable(widths);
 						pdftable.WidthPercentage = 100;
-						pdftable.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+						pdftable.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
 						for (int j = 0; j < 7; j++)
 						{
 							pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							if (j == 0)
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Summen", pdffont);
@@ -1824,8 +1824,8 @@ namespace Stehend
 							pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 							pdfcell = new iTextSharp.text.pdf.PdfPCell();
 							pdfcell.Border = 0;
-							pdfcell.HorizontalAlignment = (int)iTextSharp.text.Element.ALIGN_CENTER;
-							pdfcell.VerticalAlignment = (int)iTextSharp.text.Element.ALIGN_MIDDLE;
+							pdfcell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
+							pdfcell.VerticalAlignment = iTextSharp.text.Element.ALIGN_MIDDLE;
 							if (j == 0)
 							{
 								pdfcell.Phrase = new iTextSharp.text.Phrase("Ø", pdffont);
@@ -1844,13 +1844,13 @@ namespace Stehend
 					}
 
 					pdfpar = new iTextSharp.text.Paragraph();
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfpar.SpacingBefore = 15;
 					pdfdoc.Add(pdfpar);
 
 					pdffont = iTextSharp.text.FontFactory.GetFont("Tahoma", 10, iTextSharp.text.Font.BOLD);
 					pdfpar = new iTextSharp.text.Paragraph(new iTextSharp.text.Phrase(string.Format("Gesamtsumme:     {0,4:0} Stk  {1,8:0.00} m3", lStkAnzahlGes, lKubSumGes / 100f), pdffont));
-					pdfpar.Alignment = (int)iTextSharp.text.Element.ALIGN_LEFT;
+					pdfpar.Alignment = iTextSharp.text.Element.ALIGN_LEFT;
 					pdfdoc.Add(pdfpar);
 				}
 
